@@ -1,0 +1,43 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+ 
+public static class AesHelper
+{
+    static string _key;
+    public static void SetKey(string key)
+    {
+        int length = key == null ? 0 : key.Length;
+        if (length != 32)
+        {
+            throw new Exception("please check key, current length is: " + length);
+        }
+
+        _key = key;
+    }
+ 
+    public static byte[] Encrypt(byte[] toEncrypt)
+    {
+        byte[] keyArray = UTF8Encoding.UTF8.GetBytes(_key);
+        RijndaelManaged rDel = new RijndaelManaged();
+        rDel.Key = keyArray;
+        rDel.Mode = CipherMode.ECB;
+        rDel.Padding = PaddingMode.PKCS7;
+
+        return rDel.CreateEncryptor().TransformFinalBlock(toEncrypt, 0, toEncrypt.Length);
+    }
+
+    /// <summary>
+    /// AES+ECB+PKCS7是对称加密
+    /// </summary>
+    public static byte[] Decrypt(byte[] toDecrypt)
+    {
+        byte[] keyArray = UTF8Encoding.UTF8.GetBytes(_key);
+        RijndaelManaged rDel = new RijndaelManaged();
+        rDel.Key = keyArray;
+        rDel.Mode = CipherMode.ECB;
+        rDel.Padding = PaddingMode.PKCS7;
+
+        return rDel.CreateDecryptor().TransformFinalBlock(toDecrypt, 0, toDecrypt.Length);
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+using XAsset;
+public class AssetBundleEncrypt
+{
+    public static void SetAssetBundleDecryptKey()
+    {
+    }
+}

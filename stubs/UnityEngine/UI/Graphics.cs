@@ -1,0 +1,89 @@
+// Stand-in for UnityEngine.UI's graphics (Graphic, MaskableGraphic, Image, Text): they keep their
+// colour, sprite, text and size on the RectTransform, and draw nothing.
+using System.Collections;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+    [RequireComponent(typeof(RectTransform))]
+    public abstract class Graphic : UIBehaviour
+    {
+        [SerializeField] protected Color m_Color = Color.white;
+        [SerializeField] protected Material m_Material;
+        Coroutine crossFade;
+
+        public virtual Color color { get => m_Color; set { if (m_Color == value) return; m_Color = value; SetVerticesDirty(); } }
+        public virtual bool raycastTarget { get; set; } = true;
+        public virtual Material material { get => m_Material; set { m_Material = value; SetMaterialDirty(); } }
+        public RectTransform rectTransform => transform as RectTransform;
+        protected bool useLegacyMeshGeneration { get; set; }
+
+        // Nothing is rendered, so there is no mesh or material to rebuild.
+        public virtual void SetVerticesDirty() { }
+        public virtual void SetMaterialDirty() { }
+        public virtual void SetNativeSize() { }
+        protected virtual void OnPopulateMesh(VertexHelper vh) => vh.Clear();
+
+        // Fades color to the target over duration (engine time, or real frame time if ignoreTimeScale).
+        public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha)
+        {
+            if (!useAlpha) targetColor.a = color.a;
+            if (crossFade != null) StopCoroutine(crossFade);
+            crossFade = null;
+            if (duration <= 0 || !isActiveAndEnabled) color = targetColor;
+            else crossFade = StartCoroutine(Fade(color, targetColor, duration, ignoreTimeScale));
+        }
+
+        public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale)
+        {
+            Color c = color;
+            c.a = alpha;
+            CrossFadeColor(c, duration, ignoreTimeScale, true);
+        }
+
+        IEnumerator Fade(Color from, Color to, float duration, bool ignoreTimeScale)
+        {
+            for (float t = 0; t < duration;)
+            {
+                yield return null;
+                t += ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
+                color = Color.Lerp(from, to, t / duration);
+            }
+            crossFade = null;
+        }
+    }
+
+    public abstract class MaskableGraphic : Graphic
+    {
+        public bool maskable { get; set; } = true;
+    }
+
+    public class Image : MaskableGraphic
+    {
+        [SerializeField] Sprite m_Sprite;
+
+        public Sprite sprite { get => m_Sprite; set { if (m_Sprite == value) return; m_Sprite = value; SetVerticesDirty(); } }
+
+        // Sizes the RectTransform to the sprite's pixel size (one canvas unit per pixel).
+        public override void SetNativeSize()
+        {
+            if (sprite == null) return;
+            RectTransform rt = rectTransform;
+            rt.anchorMax = rt.anchorMin;
+            rt.sizeDelta = new Vector2(sprite.rect.width, sprite.rect.height);
+        }
+
+        public virtual bool IsRaycastLocationValid(Vector2 screenPoint, Camera eventCamera) => true;
+    }
+
+    public class Text : MaskableGraphic
+    {
+        [SerializeField] protected string m_Text = "";
+        [SerializeField] Font m_Font;
+        [SerializeField] int m_FontSize = 14;
+
+        public virtual string text { get => m_Text; set { value ??= ""; if (m_Text == value) return; m_Text = value; SetVerticesDirty(); } }
+        public Font font { get => m_Font; set { m_Font = value; SetVerticesDirty(); } }
+        public int fontSize { get => m_FontSize; set { m_FontSize = value; SetVerticesDirty(); } }
+    }
+}

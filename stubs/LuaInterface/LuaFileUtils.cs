@@ -1,0 +1,59 @@
+// Replacement for ToLua's LuaFileUtils: where DoFile and require read Lua files (files and search folders, or added bundles when beZip).
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+
+namespace LuaInterface
+{
+    public class LuaFileUtils
+    {
+        static LuaFileUtils current;
+
+        /// <summary>The shared reader; a plain one is made on first use if none was set.</summary>
+        public static LuaFileUtils instance
+        {
+            get { return current ??= new LuaFileUtils(); }
+            protected set { current = value; }
+        }
+
+        public bool beZip = false;
+        protected List<string> searchPaths = new List<string>();
+        protected Dictionary<string, AssetBundle> zipMap = new Dictionary<string, AssetBundle>();
+
+        public bool AddSearchPath(string path)
+        {
+            if (searchPaths.Contains(path)) return false;
+            searchPaths.Add(path);
+            return true;
+        }
+
+        public void AddSearchBundle(string name, AssetBundle bundle) => zipMap[name] = bundle;
+
+        /// <summary>"a/b" or "a/b.lua": with beZip the TextAsset named "a/b.lua", "b.lua" or "b" in
+        /// an added bundle; otherwise the path as given, then under each search folder. Null if
+        /// not found.</summary>
+        public virtual byte[] ReadFile(string fileName)
+        {
+            if (!fileName.EndsWith(".lua")) fileName += ".lua";
+            if (beZip)
+            {
+                string file = Path.GetFileName(fileName);
+                foreach (AssetBundle bundle in zipMap.Values)
+                {
+                    TextAsset text = bundle.LoadAsset<TextAsset>(fileName) ?? bundle.LoadAsset<TextAsset>(file) ?? bundle.LoadAsset<TextAsset>(Path.GetFileNameWithoutExtension(file));
+                    if (text != null) return text.bytes;
+                }
+                return null;
+            }
+            if (File.Exists(fileName)) return File.ReadAllBytes(fileName);
+            foreach (string dir in searchPaths)
+            {
+                string path = Path.Combine(dir, fileName);
+                if (File.Exists(path)) return File.ReadAllBytes(path);
+            }
+            return null;
+        }
+
+        public virtual void UnloadModule(List<string> modules) { }
+    }
+}

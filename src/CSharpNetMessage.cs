@@ -314,7 +314,7 @@ public class Type1NetMessage : INetMessage
         byte[] checkData = new byte[4];
         for (int d = 0; d < 4; d++)
         {
-            checkData[d] = (byte)((encryptKey >> d) & 0xFF);
+            checkData[d] = (byte)((encryptKey >> (d * 8)) & 0xFF);
         }
 
         for (int i = 0; i < len; i++)

@@ -23,8 +23,10 @@ namespace Telepathy.Protocols
                     UnityEngine.Debug.LogError($" 数值大于byte数组头部2位了! 头部数值不能大于:{valueMax}");
                     _headerType = (HeaderType) valueMax;
                 }
-
-                _headerType = value;
+                else
+                {
+                    _headerType = value;
+                }
             }
         }
 

@@ -73,7 +73,9 @@ namespace xasset
             return op;
         }
 
-        public static bool Contains(string path) => path != null && files.Contains(path.Replace('\\', '/'));
+        // In simulation mode, before the file list was read, the working folder itself answers.
+        public static bool Contains(string path) => path != null
+            && (ManifestsVersion == "0" ? File.Exists(path) : files.Contains(path.Replace('\\', '/')));
     }
 
     public class Loadable : CustomYieldInstruction

@@ -1,5 +1,5 @@
 using UnityEngine;
-using XAsset;
+using xasset;
 public class AssetBundleEncrypt
 {
     public static void SetAssetBundleDecryptKey()

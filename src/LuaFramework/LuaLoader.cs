@@ -13,18 +13,18 @@ namespace LuaFramework
     public class LuaLoader : LuaFileUtils
     {
 
-        private ResourceManager m_resMgr;
+        private ResMgr m_resMgr;
         private LuaManager m_luaMgr;
 
         List<string> m_luaPathList = new List<string>();
 
-        ResourceManager resMgr
+        ResMgr resMgr
         {
             get
             {
                 if (m_resMgr == null)
                 {
-                    m_resMgr = AppFacade.Instance.GetManager<ResourceManager>("ResourceManager");
+                    m_resMgr = AppFacade.Instance.GetManager<ResMgr>("ResMgr");
                 }
                 return m_resMgr;
             }

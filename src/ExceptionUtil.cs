@@ -1,0 +1,11 @@
+/// <summary>
+/// Hands on downloaded config bytes.
+/// </summary>
+public static class ExceptionUtil
+{
+    // Plain pass-through: the bytes come back unchanged (null gives an empty array).
+    public static byte[] LogError(byte[] data)
+    {
+        return data ?? new byte[0];
+    }
+}

@@ -14,7 +14,7 @@ namespace UnityEngine
     // Read from the machine where it can be (processors, memory); otherwise settable values a device would supply.
     public static class SystemInfo
     {
-        public static int processorCount => Environment.ProcessorCount;
+        public static int processorCount { get; set; } = Environment.ProcessorCount;
         public static int systemMemorySize { get; set; } = ReadMemoryMB();
         public static int graphicsMemorySize { get; set; } = 1024;
         public static int graphicsDeviceVendorID { get; set; }

@@ -253,10 +253,10 @@ public class DoTweenEx
     }
     public static DoTweenEx ShakePosition(Transform target, float duration, float strength, int vibrato, float randomness, bool fadeOut)
     {
-        return new DoTweenEx(target, target.DOShakePosition(duration, strength, vibrato, randomness, fadeOut));
+        return new DoTweenEx(target, target.DOShakePosition(duration, strength, vibrato, randomness, false, fadeOut));
     }
     public static DoTweenEx ShakePosition(Transform target, float duration, Vector3 strength, int vibrato, float randomness, bool fadeOut)
     {
-        return new DoTweenEx(target, target.DOShakePosition(duration, strength, vibrato, randomness, fadeOut));
+        return new DoTweenEx(target, target.DOShakePosition(duration, strength, vibrato, randomness, false, fadeOut));
     }
 }

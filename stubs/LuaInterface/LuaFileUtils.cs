@@ -17,21 +17,12 @@ namespace LuaInterface
         }
 
         public bool beZip = false;
-        protected List<string> searchPaths = new List<string>();
         protected Dictionary<string, AssetBundle> zipMap = new Dictionary<string, AssetBundle>();
-
-        public bool AddSearchPath(string path)
-        {
-            if (searchPaths.Contains(path)) return false;
-            searchPaths.Add(path);
-            return true;
-        }
 
         public void AddSearchBundle(string name, AssetBundle bundle) => zipMap[name] = bundle;
 
         /// <summary>"a/b" or "a/b.lua": with beZip the TextAsset named "a/b.lua", "b.lua" or "b" in
-        /// an added bundle; otherwise the path as given, then under each search folder. Null if
-        /// not found.</summary>
+        /// an added bundle; otherwise the file at that path. Null if not found.</summary>
         public virtual byte[] ReadFile(string fileName)
         {
             if (!fileName.EndsWith(".lua")) fileName += ".lua";
@@ -45,13 +36,7 @@ namespace LuaInterface
                 }
                 return null;
             }
-            if (File.Exists(fileName)) return File.ReadAllBytes(fileName);
-            foreach (string dir in searchPaths)
-            {
-                string path = Path.Combine(dir, fileName);
-                if (File.Exists(path)) return File.ReadAllBytes(path);
-            }
-            return null;
+            return File.Exists(fileName) ? File.ReadAllBytes(fileName) : null;
         }
 
         public virtual void UnloadModule(List<string> modules) { }

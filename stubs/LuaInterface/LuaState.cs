@@ -306,15 +306,6 @@ return M, setmetatable({}, { __mode = 'v' })";
             finally { lua.SetTop(top); }
         }
 
-        public void Require(string name)
-        {
-            int top = lua.GetTop();
-            lua.GetGlobal("require");
-            ToLua.PushString(lua, name);
-            try { Check(lua.PCall(1, 0, 0)); }
-            finally { lua.SetTop(top); }
-        }
-
         object GetPath(string path, bool beLogMiss, LuaType type)
         {
             int top = lua.GetTop();

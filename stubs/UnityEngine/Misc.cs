@@ -18,7 +18,6 @@ namespace UnityEngine
         public static int systemMemorySize { get; set; } = ReadMemoryMB();
         public static int graphicsMemorySize { get; set; } = 1024;
         public static int graphicsDeviceVendorID { get; set; }
-        public static string graphicsDeviceVendor { get; set; } = "Unknown";
         public static string deviceModel { get; set; } = "PC";
         public static string deviceName { get; set; } = Environment.MachineName;
         public static DeviceType deviceType { get; set; } = DeviceType.Desktop;

@@ -13,7 +13,6 @@ namespace UnityEngine.UI
         Coroutine crossFade;
 
         public virtual Color color { get => m_Color; set { if (m_Color == value) return; m_Color = value; SetVerticesDirty(); } }
-        public virtual bool raycastTarget { get; set; } = true;
         public virtual Material material { get => m_Material; set { m_Material = value; SetMaterialDirty(); } }
         public RectTransform rectTransform => transform as RectTransform;
         protected bool useLegacyMeshGeneration { get; set; }
@@ -55,7 +54,6 @@ namespace UnityEngine.UI
 
     public abstract class MaskableGraphic : Graphic
     {
-        public bool maskable { get; set; } = true;
     }
 
     public class Image : MaskableGraphic
@@ -79,11 +77,7 @@ namespace UnityEngine.UI
     public class Text : MaskableGraphic
     {
         [SerializeField] protected string m_Text = "";
-        [SerializeField] Font m_Font;
-        [SerializeField] int m_FontSize = 14;
 
         public virtual string text { get => m_Text; set { value ??= ""; if (m_Text == value) return; m_Text = value; SetVerticesDirty(); } }
-        public Font font { get => m_Font; set { m_Font = value; SetVerticesDirty(); } }
-        public int fontSize { get => m_FontSize; set { m_FontSize = value; SetVerticesDirty(); } }
     }
 }

@@ -123,8 +123,8 @@ public sealed class HttpPeer : IDisposable
         byte[] body = new byte[length];
         for (int read = 0; read < length;)
             read += s.Read(body, read, length - read);
-        lock (Requests) Requests.Add(first[0] + " " + first[1]);
         (int status, byte[] data) = first[0] == "CONNECT" ? (502, new byte[0]) : handler(first[0], first[1], body);
+        lock (Requests) Requests.Add(first[0] + " " + first[1]);
         byte[] header = Encoding.ASCII.GetBytes($"HTTP/1.1 {status} X\r\nContent-Length: {data.Length}\r\nConnection: close\r\n\r\n");
         s.Write(header, 0, header.Length);
         s.Write(data, 0, data.Length);

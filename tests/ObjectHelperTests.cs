@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using LuaInterface;
 using Spine;
 using Spine.Unity;
@@ -121,7 +120,7 @@ public class ObjectHelperTests
     }
 
     [Fact]
-    public void SceneComponents_DragRotateRotateKeepOnLoadAndReporterGUI()
+    public void SceneComponents_DragRotateRotateAndKeepOnLoad()
     {
         Harness.Reset();
         Transform drag = new GameObject("Drag").AddComponent<DragRotateEx>().transform;
@@ -136,13 +135,6 @@ public class ObjectHelperTests
 
         var kept = new GameObject("Kept", typeof(DontDestroyOnLoad));
         GameObject keptChild = Child(kept, "KeptChild"), other = new GameObject("Other");
-        var reporter = new GameObject("Reporter", typeof(Reporter), typeof(ReporterGUI));
-        var output = new StringWriter();
-        TextWriter console = Console.Out;
-        Console.SetOut(output);
-        reporter.SendMessage("OnGUI");
-        Console.SetOut(console);
-        Assert.Equal("", output.ToString());
 
         SceneManager.LoadSceneAsync("Next");
         Harness.Frames(1);

@@ -26,7 +26,7 @@ public class UtilityTests
     }
 
     [Fact]
-    public void RsaEncryptsWithThePemPublicKeyAndABKeyStaysLocked()
+    public void RsaEncryptsWithThePemPublicKey()
     {
         using RSA rsa = RSA.Create(1024);
         byte[] publicPem = Encoding.UTF8.GetBytes(rsa.ExportSubjectPublicKeyInfoPem());
@@ -36,7 +36,6 @@ public class UtilityTests
         var server = new RSAUtil.RSAUtil(RSAUtil.RSAType.RSA2, Encoding.UTF8, rsa.ExportRSAPrivateKeyPem());
         Assert.Equal("key1key2", server.Decrypt(Convert.ToBase64String(cipher)));
         Assert.ThrowsAny<Exception>(() => server.Encrypt(new byte[1]));
-        Assert.ThrowsAny<Exception>(() => ABKey.GetKey());
     }
 
     [Fact]

@@ -3,9 +3,9 @@
 /// </summary>
 public static class ExceptionUtil
 {
-    // Plain pass-through: the bytes come back unchanged (null gives an empty array).
+    // Plain pass-through: the bytes come back unchanged.
     public static byte[] LogError(byte[] data)
     {
-        return data ?? new byte[0];
+        return data;
     }
 }

@@ -1,4 +1,4 @@
-// Replacement for ToLua's LuaFileUtils: where DoFile and require read Lua files (files and search folders, or added bundles when beZip).
+// Replacement for ToLua's LuaFileUtils: where DoFile and require read Lua files (files by path, or added bundles when beZip).
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;

@@ -39,10 +39,10 @@ namespace xasset
     public static class Versions
     {
         static readonly HashSet<string> files = new HashSet<string>();
+        static bool listRead;
 
         public const string Version = "2022.1.1p1";
-        // Counts the times the file list was read.
-        public static string ManifestsVersion { get; private set; } = "0";
+        public static string ManifestsVersion => "0";
         // Assets always come straight from the working folder, never from downloaded bundles.
         public static bool SimulationMode => true;
         public static bool OfflineMode => true;
@@ -69,13 +69,13 @@ namespace xasset
                 op.status = OperationStatus.Failed;
                 Debug.LogError("xasset: " + op.error);
             }
-            ManifestsVersion = (int.Parse(ManifestsVersion) + 1).ToString();
+            listRead = true;
             return op;
         }
 
         // In simulation mode, before the file list was read, the working folder itself answers.
         public static bool Contains(string path) => path != null
-            && (ManifestsVersion == "0" ? File.Exists(path) : files.Contains(path.Replace('\\', '/')));
+            && (!listRead ? File.Exists(path) : files.Contains(path.Replace('\\', '/')));
     }
 
     public class Loadable : CustomYieldInstruction

@@ -9,10 +9,7 @@ namespace UnityEngine
         public delegate void PCMReaderCallback(float[] data);
         public delegate void PCMSetPositionCallback(int position);
 
-        public int samples { get; private set; }
-        public int frequency { get; private set; }
-        public int channels { get; private set; }
-        public float length => frequency > 0 ? (float)samples / frequency : 0f;
+        public float length { get; private set; }
         public bool LoadAudioData() => true;
 
         // Reads the RIFF/WAVE header ("fmt " and "data" chunks); null if the bytes are not a WAV file.
@@ -33,7 +30,7 @@ namespace UnityEngine
                 else if (id == "data" && ch > 0 && bits > 0)
                 {
                     size = Math.Min(size, wav.Length - pos - 8);
-                    return new AudioClip { name = name, channels = ch, frequency = rate, samples = size / (ch * ((bits + 7) / 8)) };
+                    return new AudioClip { name = name, length = rate > 0 ? (float)(size / (ch * ((bits + 7) / 8))) / rate : 0f };
                 }
                 pos += 8 + size + (size & 1);
             }
@@ -43,13 +40,12 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        bool loopFlag, playing, paused;
+        bool loopFlag, playing;
         float start, endAt;
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
-        public float spatialBlend { get; set; }
 
-        static float Now => Time.unscaledTime;
+        static float Now => Time.time;
         float Length => clip == null ? 0f : clip.length;
 
         public bool loop
@@ -71,8 +67,8 @@ namespace UnityEngine
         {
             get
             {
-                if (playing && !loopFlag && !paused && Now >= endAt) playing = false;
-                return playing && !paused;
+                if (playing && !loopFlag && Now >= endAt) playing = false;
+                return playing;
             }
         }
 
@@ -80,13 +76,9 @@ namespace UnityEngine
         {
             if (clip == null) return;
             playing = true;
-            paused = false;
             start = Now;
             endAt = start + Length;
         }
-
-        public void Stop() { playing = false; paused = false; }
-        public void Pause() => paused = isPlaying;
 
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume = 1f)
         {
@@ -95,10 +87,9 @@ namespace UnityEngine
             go.transform.position = position;
             AudioSource source = go.AddComponent<AudioSource>();
             source.clip = clip;
-            source.spatialBlend = 1f;
             source.volume = volume;
             source.Play();
-            Destroy(go, clip.length * Math.Max(Time.timeScale, 0.01f));
+            Destroy(go, clip.length);
         }
     }
 }

@@ -49,7 +49,6 @@ namespace UnityEngine
         public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
 
         internal static volatile bool quitRequested;
-        public static bool isPlaying => true;
         public static bool isEditor => false;
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
         public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.ChineseSimplified;

@@ -14,10 +14,8 @@ namespace UnityEngine
         internal bool keepOnLoad;
         bool activeFlag = true;
         public int layer;
-        public string tag = "Untagged";
         public Transform transform { get; private set; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -30,7 +28,6 @@ namespace UnityEngine
             foreach (Type t in components) AddComponent(t);
         }
 
-        public GameObject gameObject => this;
         public bool activeInHierarchy => activeFlag && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
@@ -38,7 +35,7 @@ namespace UnityEngine
             if (value != activeFlag) ChangeHierarchy(() => activeFlag = value);
         }
 
-        // Runs a change of activation or parent, then sends OnEnable/OnDisable where activeInHierarchy changed.
+        // Runs a change of activation or parent, then wakes or stops the behaviours where activeInHierarchy changed.
         internal void ChangeHierarchy(Action change)
         {
             var before = new List<(GameObject, bool)>();
@@ -54,8 +51,8 @@ namespace UnityEngine
         {
             foreach (MonoBehaviour b in components.OfType<MonoBehaviour>().ToArray())
             {
-                if (now) { if (!b.awoken) b.Wake(); else if (b.enabledFlag) b.Send("OnEnable"); }
-                else { if (b.awoken && b.enabledFlag) b.Send("OnDisable"); b.StopAllCoroutines(); }
+                if (now) { if (!b.awoken) b.Wake(); }
+                else b.StopAllCoroutines();
             }
         }
 
@@ -65,18 +62,8 @@ namespace UnityEngine
             foreach (Transform c in transform.children.ToArray()) c.gameObject.Walk(action);
         }
 
-        // A plain name matches any active object; a name with '/' is a path from a root object.
-        public static GameObject Find(string name)
-        {
-            if (name.IndexOf('/') < 0) return live.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
-            string[] parts = name.TrimStart('/').Split(new[] { '/' }, 2);
-            foreach (GameObject go in live.Where(g => g.transform.parent == null && g.name == parts[0]).ToArray())
-            {
-                Transform t = parts.Length == 1 ? go.transform : go.transform.Find(parts[1]);
-                if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
-            }
-            return null;
-        }
+        // The first active object of that name.
+        public static GameObject Find(string name) => live.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type type)
@@ -121,20 +108,6 @@ namespace UnityEngine
         public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type || c.GetType().FullName == type);
         public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
-        public T GetComponentInChildren<T>(bool includeInactive = false) => (T)(object)GetComponentInChildren(typeof(T), includeInactive);
-        public Component GetComponentInChildren(Type type, bool includeInactive = false)
-        {
-            if (!includeInactive && !activeInHierarchy) return null;
-            Component c = GetComponent(type);
-            if (c != null) return c;
-            foreach (Transform child in transform.children)
-            {
-                c = child.gameObject.GetComponentInChildren(type, includeInactive);
-                if (c != null) return c;
-            }
-            return null;
-        }
-
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
             var list = new List<T>();
@@ -149,7 +122,7 @@ namespace UnityEngine
 
         internal GameObject CloneTree(Dictionary<Object, Object> map)
         {
-            var go = new GameObject(name) { layer = layer, tag = tag, activeFlag = activeFlag };
+            var go = new GameObject(name) { layer = layer, activeFlag = activeFlag };
             map[this] = go;
             foreach (Component c in components)
             {
@@ -176,8 +149,7 @@ namespace UnityEngine
         {
             if (destroyed) return;
             foreach (Transform child in transform.children.ToArray()) child.gameObject.DestroyTree();
-            bool active = activeInHierarchy;
-            foreach (Component c in components.ToArray()) c.Teardown(active);
+            foreach (Component c in components.ToArray()) c.Teardown();
             transform.parentT?.children.Remove(transform);
             transform.parentT = null;
             live.Remove(this);
@@ -193,24 +165,19 @@ namespace UnityEngine
         public override string name { get => go?.name; set => go.name = value; }
 
         public T GetComponent<T>() => go.GetComponent<T>();
-        public Component GetComponent(Type type) => go.GetComponent(type);
-        public Component GetComponent(string type) => go.GetComponent(type);
         public T[] GetComponents<T>() => go.GetComponents<T>();
-        public T GetComponentInChildren<T>(bool includeInactive = false) => go.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => go.GetComponentsInChildren<T>(includeInactive);
-        public void SendMessage(string methodName, object value = null) => go.SendMessage(methodName, value);
 
         internal void DestroyComponent()
         {
             if (this is Transform) { go.DestroyTree(); return; }
-            Teardown(go.activeInHierarchy);
+            Teardown();
         }
 
-        internal virtual void Teardown(bool active)
+        internal virtual void Teardown()
         {
             if (this is MonoBehaviour b)
             {
-                if (b.awoken && active && b.enabledFlag) b.Send("OnDisable");
                 b.StopAllCoroutines();
                 b.CancelInvoke();
                 if (b.awoken) b.Send("OnDestroy");
@@ -222,18 +189,7 @@ namespace UnityEngine
 
     public class Behaviour : Component
     {
-        internal bool enabledFlag = true;
-        public bool enabled
-        {
-            get => enabledFlag;
-            set
-            {
-                if (value == enabledFlag) return;
-                enabledFlag = value;
-                if (this is MonoBehaviour b && b.awoken && go.activeInHierarchy) b.Send(value ? "OnEnable" : "OnDisable");
-            }
-        }
-        public bool isActiveAndEnabled => enabledFlag && go != null && go.activeInHierarchy;
+        public bool isActiveAndEnabled => go != null && go.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour
@@ -245,7 +201,6 @@ namespace UnityEngine
         {
             awoken = true;
             Send("Awake");
-            if (enabledFlag && !destroyed) Send("OnEnable");
         }
 
         internal static MethodInfo FindMethod(Type type, string name)
@@ -288,10 +243,6 @@ namespace UnityEngine
         }
 
         public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine c in EngineLoop.coroutines) if (c.owner == (object)this && c.stack.Contains(routine)) c.done = true;
-        }
         public void StopAllCoroutines()
         {
             foreach (Coroutine c in EngineLoop.coroutines) if (c.owner == (object)this) c.done = true;

@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     public static class EngineHost
     {
-        // One frame: Start, Update, coroutines and Invoke timers, LateUpdate, end-of-frame coroutines, pending Destroy.
+        // One frame: Start, Update, coroutines and Invoke timers, pending Destroy.
         public static void Step(float deltaTime)
         {
             Time.Advance(deltaTime);
@@ -20,10 +20,8 @@ namespace UnityEngine
             MonoBehaviour[] list = EngineLoop.behaviours.ToArray();
             foreach (MonoBehaviour b in list) if (Live(b) && !b.started) { b.started = true; b.Send("Start"); }
             foreach (MonoBehaviour b in list) if (Live(b) && b.started) b.Send("Update");
-            EngineLoop.RunCoroutines(false);
+            EngineLoop.RunCoroutines();
             EngineLoop.RunInvokes();
-            foreach (MonoBehaviour b in list) if (Live(b) && b.started) b.Send("LateUpdate");
-            EngineLoop.RunCoroutines(true);
             var due = EngineLoop.pendingDestroy.Where(p => p.at <= Time.time).ToList();
             EngineLoop.pendingDestroy.RemoveAll(due.Contains);
             foreach (var p in due) Object.DestroyNow(p.obj);
@@ -63,7 +61,7 @@ namespace UnityEngine
             EngineLoop.resetHooks?.Invoke();
         }
 
-        static bool Live(MonoBehaviour b) => !b.destroyed && b.awoken && b.enabledFlag && b.go.activeInHierarchy;
+        static bool Live(MonoBehaviour b) => !b.destroyed && b.awoken && b.go.activeInHierarchy;
 
         internal static void Try(Action a)
         {
@@ -81,14 +79,11 @@ namespace UnityEngine
         // Work handed over from other threads (e.g. finished web requests), run at the start of the next frame.
         internal static readonly ConcurrentQueue<Action> mainThread = new ConcurrentQueue<Action>();
         internal static Action resetHooks;
-        internal static bool inEndOfFrame;
 
-        internal static void RunCoroutines(bool endOfFrame)
+        internal static void RunCoroutines()
         {
-            inEndOfFrame = endOfFrame;
-            foreach (Coroutine c in coroutines.ToArray()) if (!c.done && c.Ready(endOfFrame)) c.Advance();
+            foreach (Coroutine c in coroutines.ToArray()) if (!c.done && c.Ready()) c.Advance();
             coroutines.RemoveAll(c => c.done);
-            inEndOfFrame = false;
         }
 
         internal static void RunInvokes()
@@ -105,26 +100,20 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
         public static int frameCount { get; private set; }
-        public static float timeScale { get; set; } = 1f;
 
         internal static void Advance(float dt)
         {
             frameCount++;
-            unscaledDeltaTime = dt;
-            deltaTime = dt * timeScale;
-            time += deltaTime;
-            unscaledTime += dt;
+            deltaTime = dt;
+            time += dt;
         }
 
         internal static void Reset()
         {
-            deltaTime = unscaledDeltaTime = time = unscaledTime = 0;
+            deltaTime = time = 0;
             frameCount = 0;
-            timeScale = 1f;
         }
     }
 
@@ -137,12 +126,11 @@ namespace UnityEngine
         internal object wait;
         internal float resumeAt;
         internal int frame;
-        internal bool yieldedAtEnd, done;
+        internal bool done;
 
-        internal bool Ready(bool endOfFrame)
+        internal bool Ready()
         {
-            if (wait is WaitForEndOfFrame) return endOfFrame && (frame < Time.frameCount || !yieldedAtEnd);
-            if (endOfFrame || frame >= Time.frameCount) return false;
+            if (frame >= Time.frameCount) return false;
             switch (wait)
             {
                 case WaitForSeconds _: return Time.time >= resumeAt;
@@ -167,7 +155,6 @@ namespace UnityEngine
                 if (y is IEnumerator nested) { stack.Push(nested); continue; }
                 wait = y;
                 frame = Time.frameCount;
-                yieldedAtEnd = EngineLoop.inEndOfFrame;
                 if (y is WaitForSeconds ws) resumeAt = Time.time + ws.seconds;
                 break;
             }
@@ -179,8 +166,6 @@ namespace UnityEngine
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
 
     public abstract class CustomYieldInstruction : IEnumerator
     {
@@ -197,19 +182,10 @@ namespace UnityEngine
         public override bool keepWaiting => !predicate();
     }
 
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting => predicate();
-    }
-
     public class AsyncOperation : YieldInstruction
     {
         Action<AsyncOperation> onCompleted;
         public bool isDone { get; private set; }
-        public float progress { get; internal set; }
-        public int priority { get; set; }
 
         public event Action<AsyncOperation> completed
         {
@@ -225,7 +201,6 @@ namespace UnityEngine
         {
             if (isDone) return;
             isDone = true;
-            progress = 1f;
             onCompleted?.Invoke(this);
         }
     }

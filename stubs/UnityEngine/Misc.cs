@@ -18,10 +18,10 @@ namespace UnityEngine
         public static int systemMemorySize { get; set; } = ReadMemoryMB();
         public static int graphicsMemorySize { get; set; } = 1024;
         public static int graphicsDeviceVendorID { get; set; }
-        public static string deviceModel { get; set; } = "PC";
-        public static string deviceName { get; set; } = Environment.MachineName;
-        public static DeviceType deviceType { get; set; } = DeviceType.Desktop;
-        public static string deviceUniqueIdentifier { get; set; } =
+        public static string deviceModel { get; } = "PC";
+        public static string deviceName { get; } = Environment.MachineName;
+        public static DeviceType deviceType { get; } = DeviceType.Desktop;
+        public static string deviceUniqueIdentifier { get; } =
             File.Exists("/etc/machine-id") ? File.ReadAllText("/etc/machine-id").Trim() : Environment.MachineName;
 
         static int ReadMemoryMB()
@@ -51,8 +51,8 @@ namespace UnityEngine
 
     public static class Screen
     {
-        public static int width { get; set; } = 1280;
-        public static int height { get; set; } = 720;
+        public static int width => 1280;
+        public static int height => 720;
     }
 
     // The host (or a test) feeds input: SetMouseButton takes effect in the next frame, axes hold until changed.
@@ -89,22 +89,9 @@ namespace UnityEngine
         Material instance;
         public int sortingOrder { get; set; }
         public string sortingLayerName { get; set; } = "Default";
-        public Material sharedMaterial { get; set; }
-        // Like the engine: the first read gives this renderer its own copy of the shared material.
-        public Material material
-        {
-            get
-            {
-                if (instance == null)
-                {
-                    instance = sharedMaterial != null ? new Material(sharedMaterial) : new Material(Shader.Find("Standard"));
-                    instance.name = sharedMaterial?.name + " (Instance)";
-                    sharedMaterial = instance;
-                }
-                return instance;
-            }
-            set => sharedMaterial = instance = value;
-        }
+
+        // The first read gives this renderer its own material.
+        public Material material { get => instance ??= new Material(Shader.Find("Standard")); set => instance = value; }
     }
 
     public class MeshRenderer : Renderer { }

@@ -44,18 +44,11 @@ namespace UnityEngine
         }
 
         // Copies a GameObject with its components (fields copied shallowly, references inside the copy remapped)
-        // and children, then wakes it; other objects are copied memberwise.
+        // and children, then wakes it.
         public static T Instantiate<T>(T original) where T : Object
         {
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
-            GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
-            if (srcGo == null)
-            {
-                var copy = (Object)original.MemberwiseClone();
-                copy.id = Interlocked.Increment(ref nextId);
-                copy.name = original.name + "(Clone)";
-                return (T)copy;
-            }
+            var srcGo = (GameObject)(Object)original;
             var map = new Dictionary<Object, Object>();
             GameObject clone = srcGo.CloneTree(map);
             clone.name = srcGo.name + "(Clone)";
@@ -78,7 +71,6 @@ namespace UnityEngine
                     f.SetValue(to, v);
                 }
             }
-            if (from is Behaviour b) ((Behaviour)to).enabledFlag = b.enabledFlag;
         }
     }
 

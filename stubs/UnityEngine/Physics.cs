@@ -32,31 +32,20 @@ namespace UnityEngine
         }
     }
 
-    // What a collision callback receives; the host or a test builds one for the collider that was hit.
-    public class Collision
-    {
-        public Collision(Collider collider) { this.collider = collider; }
-        public Collider collider { get; }
-        public GameObject gameObject => collider?.gameObject;
-        public Transform transform => collider?.transform;
-    }
+    // What a collision callback receives.
+    public class Collision { }
 
     public class Collision2D
     {
         public Collision2D(Collider2D collider, Collider2D otherCollider = null) { this.collider = collider; this.otherCollider = otherCollider; }
         public Collider2D collider { get; }
         public Collider2D otherCollider { get; }
-        public GameObject gameObject => collider?.gameObject;
-        public Transform transform => collider?.transform;
     }
 
     public class Camera : Behaviour
     {
         public delegate void CameraCallback(Camera cam);
         public float orthographicSize { get; set; } = 5f;
-
-        public static Camera main =>
-            GameObject.live.Where(g => g.tag == "MainCamera" && g.activeInHierarchy).Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.enabled);
 
         // Orthographic mapping: the screen centre is the camera's position, orthographicSize is half the screen height.
         public Vector3 ScreenToWorldPoint(Vector3 position)

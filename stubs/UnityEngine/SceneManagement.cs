@@ -1,5 +1,4 @@
 // Stand-in for UnityEngine.SceneManagement: one active scene by name; loading a scene destroys the objects not kept by DontDestroyOnLoad.
-using UnityEngine.Events;
 
 namespace UnityEngine.SceneManagement
 {
@@ -19,9 +18,6 @@ namespace UnityEngine.SceneManagement
     {
         static int handles;
         internal static Scene active = NewScene("Main");
-        public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
-        public static event UnityAction<Scene> sceneUnloaded;
-        public static event UnityAction<Scene, Scene> activeSceneChanged;
 
         static SceneManager() { EngineLoop.resetHooks += () => active = NewScene("Main"); }
         static Scene NewScene(string name) => new Scene { handle = ++handles, name = name };
@@ -36,7 +32,7 @@ namespace UnityEngine.SceneManagement
 
         static void Load(string sceneName, LoadSceneMode mode)
         {
-            Scene old = active, scene = NewScene(sceneName);
+            Scene scene = NewScene(sceneName);
             if (mode == LoadSceneMode.Single)
             {
                 foreach (GameObject go in GameObject.live.ToArray())
@@ -44,10 +40,7 @@ namespace UnityEngine.SceneManagement
                     if (go.transform.parent == null && !go.keepOnLoad) Object.DestroyNow(go);
                 }
                 active = scene;
-                sceneUnloaded?.Invoke(old);
             }
-            sceneLoaded?.Invoke(scene, mode);
-            if (mode == LoadSceneMode.Single) activeSceneChanged?.Invoke(old, scene);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace UnityEngine
 {
     public enum Space { World, Self }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform parentT;
         internal readonly List<Transform> children = new List<Transform>();
@@ -14,11 +14,10 @@ namespace UnityEngine
         public Quaternion localRotation { get; set; } = Quaternion.identity;
         public Vector3 localScale { get; set; } = Vector3.one;
 
-        public Transform parent { get => parentT; set => SetParent(value, true); }
+        public Transform parent => parentT;
         public Transform root => parentT == null ? this : parentT.root;
         public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
-        public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
 
         public void SetParent(Transform p) => SetParent(p, true);
         public void SetParent(Transform p, bool worldPositionStays)
@@ -132,21 +131,6 @@ namespace UnityEngine
                 Vector2 d = value - offsetMax;
                 sizeDelta += d;
                 anchoredPosition += new Vector2(d.x * pivot.x, d.y * pivot.y);
-            }
-        }
-
-        public Rect rect
-        {
-            get
-            {
-                Vector2 size = sizeDelta;
-                if (parentT is RectTransform p)
-                {
-                    Rect pr = p.rect;
-                    size.x += (anchorMax.x - anchorMin.x) * pr.width;
-                    size.y += (anchorMax.y - anchorMin.y) * pr.height;
-                }
-                return new Rect(-pivot.x * size.x, -pivot.y * size.y, size.x, size.y);
             }
         }
 

@@ -30,7 +30,6 @@ namespace DG.Tweening
 
     public static class DOTween
     {
-        public static float timeScale = 1f;
         static readonly List<Tween> tweens = new List<Tween>();
         static DOTweenComponent host;
 
@@ -65,14 +64,14 @@ namespace DG.Tweening
             host = go.AddComponent<DOTweenComponent>();
         }
 
-        internal static void Tick(float deltaTime, float unscaledDeltaTime)
+        internal static void Tick(float deltaTime)
         {
             foreach (Tween t in tweens.ToArray())
             {
                 if (!t.active || t.parent != null) continue;
                 if (t.target is UnityEngine.Object o && o == null) { t.Kill(); continue; }
                 if (!t.playing || (t.completed && t.position >= t.FullDuration)) continue;
-                t.Goto(t.position + (t.unscaled ? unscaledDeltaTime : deltaTime) * timeScale * t.timeScale);
+                t.Goto(t.position + deltaTime * t.timeScale);
             }
             tweens.RemoveAll(t => !t.active || t.parent != null);
         }
@@ -80,7 +79,7 @@ namespace DG.Tweening
 
     internal class DOTweenComponent : MonoBehaviour
     {
-        void Update() => DOTween.Tick(Time.deltaTime, Time.unscaledDeltaTime);
+        void Update() => DOTween.Tick(Time.deltaTime);
     }
 
     public abstract class Tween
@@ -92,7 +91,7 @@ namespace DG.Tweening
         internal int loops = 1, stepsDone, loopIndex = -1;
         internal LoopType loopType;
         internal Ease ease = Ease.OutQuad;
-        internal bool autoKill = true, unscaled, isFrom, playing = true, active = true, initialized, started, completed;
+        internal bool autoKill = true, isFrom, playing = true, active = true, initialized, started, completed;
         internal TweenCallback onStart, onUpdate, onStepComplete, onComplete, onKill;
 
         internal virtual float Duration => duration;

@@ -20,7 +20,6 @@ namespace UnityEngine.Networking
         Texture2D decoded;
         bool tried;
 
-        public DownloadHandlerTexture() : this(true) { }
         public DownloadHandlerTexture(bool readable) { }
 
         public Texture2D texture
@@ -44,7 +43,6 @@ namespace UnityEngine.Networking
     {
         protected byte[] payload;
         public byte[] data => payload;
-        public string contentType { get; set; }
     }
 
     public sealed class UploadHandlerRaw : UploadHandler

@@ -1,9 +1,8 @@
-// Stand-in for UnityEngine.Networking's UnityWebRequest: real HTTP through one shared HttpClient
+// Stand-in for UnityEngine.Networking's UnityWebRequest: real HTTP through an HttpClient
 // with default settings (so the standard proxy environment applies), run on a worker task; the
 // returned operation turns done when the response is in.
 using System;
 using System.Collections.Generic;
-using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading;
@@ -11,34 +10,10 @@ using System.Threading.Tasks;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequestAsyncOperation : AsyncOperation
-    {
-        public UnityWebRequest webRequest { get; internal set; }
-    }
+    public class UnityWebRequestAsyncOperation : AsyncOperation { }
 
     public class UnityWebRequest : IDisposable
     {
-        static readonly object clientLock = new object();
-        static HttpClient client;
-        static IWebProxy clientProxy;
-
-        // One shared client, made again only when HttpClient.DefaultProxy was replaced (as a test may do).
-        static HttpClient Client
-        {
-            get
-            {
-                lock (clientLock)
-                {
-                    if (client == null || clientProxy != HttpClient.DefaultProxy)
-                    {
-                        clientProxy = HttpClient.DefaultProxy;
-                        client = new HttpClient { Timeout = Timeout.InfiniteTimeSpan };
-                    }
-                    return client;
-                }
-            }
-        }
-
         readonly Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         readonly CancellationTokenSource cancel = new CancellationTokenSource();
         volatile bool done, disposed;
@@ -57,7 +32,6 @@ namespace UnityEngine.Networking
         public int timeout { get; set; }
         public DownloadHandler downloadHandler { get; set; }
         public UploadHandler uploadHandler { get; set; }
-        public bool isDone => done;
         public bool isNetworkError { get; private set; }
         public bool isHttpError { get; private set; }
         public string error { get; private set; }
@@ -78,7 +52,7 @@ namespace UnityEngine.Networking
         {
             if (sent) throw new InvalidOperationException("UnityWebRequest has already been sent; its request cannot be sent again");
             sent = true;
-            var op = new UnityWebRequestAsyncOperation { webRequest = this };
+            var op = new UnityWebRequestAsyncOperation();
             if (timeout > 0) cancel.CancelAfter(TimeSpan.FromSeconds(timeout));
             Task.Run(Send).ContinueWith(_ => { done = true; op.MarkDone(); });
             return op;
@@ -94,14 +68,15 @@ namespace UnityEngine.Networking
                 {
                     msg.Content = new ByteArrayContent(body);
                     headers.TryGetValue("Content-Type", out string type);
-                    msg.Content.Headers.ContentType = MediaTypeHeaderValue.Parse(type ?? uploadHandler.contentType ?? "application/octet-stream");
+                    msg.Content.Headers.ContentType = MediaTypeHeaderValue.Parse(type ?? "application/octet-stream");
                 }
                 foreach (var h in headers)
                 {
                     if (h.Key.Equals("Content-Type", StringComparison.OrdinalIgnoreCase)) continue;
                     if (!msg.Headers.TryAddWithoutValidation(h.Key, h.Value)) msg.Content?.Headers.TryAddWithoutValidation(h.Key, h.Value);
                 }
-                using HttpResponseMessage response = await Client.SendAsync(msg, cancel.Token);
+                using var client = new HttpClient { Timeout = Timeout.InfiniteTimeSpan };
+                using HttpResponseMessage response = await client.SendAsync(msg, cancel.Token);
                 byte[] data = await response.Content.ReadAsByteArrayAsync(cancel.Token);
                 responseCode = (long)response.StatusCode;
                 downloadHandler?.Receive(data);

@@ -9,28 +9,22 @@ namespace UnityEngine.UI
     public abstract class Graphic : UIBehaviour
     {
         [SerializeField] protected Color m_Color = Color.white;
-        [SerializeField] protected Material m_Material;
         Coroutine crossFade;
 
-        public virtual Color color { get => m_Color; set { if (m_Color == value) return; m_Color = value; SetVerticesDirty(); } }
-        public virtual Material material { get => m_Material; set { m_Material = value; SetMaterialDirty(); } }
+        public virtual Color color { get => m_Color; set => m_Color = value; }
         public RectTransform rectTransform => transform as RectTransform;
         protected bool useLegacyMeshGeneration { get; set; }
 
-        // Nothing is rendered, so there is no mesh or material to rebuild.
-        public virtual void SetVerticesDirty() { }
-        public virtual void SetMaterialDirty() { }
         public virtual void SetNativeSize() { }
         protected virtual void OnPopulateMesh(VertexHelper vh) => vh.Clear();
 
-        // Fades color to the target over duration (engine time, or real frame time if ignoreTimeScale).
+        // Fades color to the target over duration in engine time (which has no time scale here).
         public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha)
         {
-            if (!useAlpha) targetColor.a = color.a;
             if (crossFade != null) StopCoroutine(crossFade);
             crossFade = null;
             if (duration <= 0 || !isActiveAndEnabled) color = targetColor;
-            else crossFade = StartCoroutine(Fade(color, targetColor, duration, ignoreTimeScale));
+            else crossFade = StartCoroutine(Fade(color, targetColor, duration));
         }
 
         public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale)
@@ -40,12 +34,12 @@ namespace UnityEngine.UI
             CrossFadeColor(c, duration, ignoreTimeScale, true);
         }
 
-        IEnumerator Fade(Color from, Color to, float duration, bool ignoreTimeScale)
+        IEnumerator Fade(Color from, Color to, float duration)
         {
             for (float t = 0; t < duration;)
             {
                 yield return null;
-                t += ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
+                t += Time.deltaTime;
                 color = Color.Lerp(from, to, t / duration);
             }
             crossFade = null;
@@ -60,7 +54,7 @@ namespace UnityEngine.UI
     {
         [SerializeField] Sprite m_Sprite;
 
-        public Sprite sprite { get => m_Sprite; set { if (m_Sprite == value) return; m_Sprite = value; SetVerticesDirty(); } }
+        public Sprite sprite { get => m_Sprite; set => m_Sprite = value; }
 
         // Sizes the RectTransform to the sprite's pixel size (one canvas unit per pixel).
         public override void SetNativeSize()
@@ -78,6 +72,6 @@ namespace UnityEngine.UI
     {
         [SerializeField] protected string m_Text = "";
 
-        public virtual string text { get => m_Text; set { value ??= ""; if (m_Text == value) return; m_Text = value; SetVerticesDirty(); } }
+        public virtual string text { get => m_Text; set => m_Text = value ?? ""; }
     }
 }

@@ -25,16 +25,8 @@ namespace UnityEngine.UI
         public void Dispose() => Clear();
     }
 
-    public interface IMeshModifier
+    public abstract class BaseMeshEffect : UIBehaviour
     {
-        void ModifyMesh(VertexHelper verts);
-    }
-
-    public abstract class BaseMeshEffect : UIBehaviour, IMeshModifier
-    {
-        Graphic m_Graphic;
-        protected Graphic graphic => m_Graphic ? m_Graphic : (m_Graphic = GetComponent<Graphic>());
-
         public abstract void ModifyMesh(VertexHelper vh);
     }
 }

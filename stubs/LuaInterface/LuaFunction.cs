@@ -18,7 +18,7 @@ namespace LuaInterface
 
     public class LuaException : Exception
     {
-        public LuaException(string message, Exception inner = null) : base(message, inner) { }
+        public LuaException(string message) : base(message) { }
     }
 
     /// <summary>A registry reference to a Lua value; Dispose (or the finalizer, deferred to the
@@ -78,7 +78,7 @@ namespace LuaInterface
                 args ??= new object[0];
                 foreach (object a in args) ToLua.Push(L, a);
                 if (l.PCall(args.Length, 1, 0) != LuaStatus.OK)
-                    throw new LuaException(ToLua.ToStr(l, -1) ?? "(error object is a " + l.TypeName(-1) + " value)");
+                    throw new LuaException(LuaState.ErrorText(l, -1));
                 if (result == null) return null;
                 if (l.IsNil(-1)) return result.IsValueType ? Activator.CreateInstance(result) : null;
                 return ToLua.CheckObject(L, top + 1, result);
@@ -92,18 +92,9 @@ namespace LuaInterface
         internal LuaTable(Lua l, int pos) : base(l, pos) { }
         internal LuaTable(int reference, LuaState state) : base(reference, state) { }
 
-        /// <summary>Raw get and set (no metamethods).</summary>
+        /// <summary>Raw set (no metamethods).</summary>
         public object this[string key]
         {
-            get
-            {
-                Lua l = state.lua;
-                l.RawGetInteger(LuaRegistry.Index, reference);
-                ToLua.PushString(l, key);
-                l.RawGet(-2);
-                try { return ToLua.ToVar(state.L, l.GetTop()); }
-                finally { l.Pop(2); }
-            }
             set
             {
                 Lua l = state.lua;
@@ -142,9 +133,8 @@ namespace LuaInterface
 
     public static class Debugger
     {
-        static string Format(string msg, object[] args) => args != null && args.Length > 0 ? string.Format(msg, args) : msg;
-        public static void Log(string msg, params object[] args) => UnityEngine.Debug.Log(Format(msg, args));
-        public static void LogWarning(string msg, params object[] args) => UnityEngine.Debug.LogWarning(Format(msg, args));
-        public static void LogError(string msg, params object[] args) => UnityEngine.Debug.LogError(Format(msg, args));
+        public static void Log(string msg) => UnityEngine.Debug.Log(msg);
+        public static void LogWarning(string msg) => UnityEngine.Debug.LogWarning(msg);
+        public static void LogError(string msg) => UnityEngine.Debug.LogError(msg);
     }
 }

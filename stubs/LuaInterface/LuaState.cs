@@ -53,7 +53,6 @@ local function get(c, o, k)
     if f then return f(o) end
     x = x.base
   until not x
-  if c.idx then return c.idx(o, k) end
 end
 local function set(c, o, k, v)
   repeat
@@ -64,8 +63,8 @@ local function set(c, o, k, v)
   until not c
 end
 local M = {}
-function M.class(parent, name, idx)
-  local c = { m = {}, g = {}, s = {}, idx = idx and wrap(idx) }
+function M.class(parent, name)
+  local c = { m = {}, g = {}, s = {} }
   c.mt = { __name = name, __gc = cgc, __tostring = tostr,
     __index = function(o, k) return get(c, o, k) end,
     __newindex = function(o, k, v)
@@ -132,7 +131,7 @@ return M, setmetatable({}, { __mode = 'v' })";
             Check(lua.PCall(5, 2, 0));
             ubox = lua.Ref(LuaRegistry.Index);
             helpers = lua.Ref(LuaRegistry.Index);
-            genericMt = NewClass(null, "object", GenericIndex).mt;
+            genericMt = NewClass(null, "object").mt;
             BeginClass(typeof(EventObject), null);
             RegFunction("__add", EventAdd);
             RegFunction("__sub", EventSub);
@@ -196,7 +195,7 @@ return M, setmetatable({}, { __mode = 'v' })";
             lua.PushCClosure(trampoline, 1);
         }
 
-        static string ErrorText(Lua l, int i) => ToLua.ToStr(l, i) ?? "(error object is a " + l.TypeName(i) + " value)";
+        internal static string ErrorText(Lua l, int i) => ToLua.ToStr(l, i) ?? "(error object is a " + l.TypeName(i) + " value)";
 
         void Check(LuaStatus status)
         {
@@ -215,7 +214,6 @@ return M, setmetatable({}, { __mode = 'v' })";
             foreach (object a in args)
             {
                 if (a is int r) lua.RawGetInteger(LuaRegistry.Index, r);
-                else if (a is GlobalsMarker) lua.PushGlobalTable();
                 else if (a is LuaCSFunction f) PushFunction(f);
                 else ToLua.Push(L, a);
             }
@@ -229,26 +227,39 @@ return M, setmetatable({}, { __mode = 'v' })";
             while (deadRefs.TryDequeue(out int r)) lua.Unref(LuaRegistry.Index, r);
         }
 
-        (int c, int mt) NewClass(object parent, string name, LuaCSFunction idx)
+        // Registered classes, static libraries and modules go into the innermost open module.
+        object Parent => modules.Count > 0 ? modules.Peek() : null;
+
+        (int c, int mt) NewClass(object parent, string name)
         {
-            Helper("class", 2, parent, name, idx);
+            Helper("class", 2, parent, name);
             int mt = Ref();
             return (Ref(), mt);
         }
 
         public void BeginModule(string name)
         {
-            Helper("module", 1, modules.Count > 0 ? modules.Peek() : (object)new GlobalsMarker(), name);
+            Helper("module", 1, Parent, name);
             modules.Push(Ref());
         }
 
-        public void EndModule() => lua.Unref(LuaRegistry.Index, modules.Pop());
+        // Closing the outermost module links every registered class to its nearest registered base.
+        public void EndModule()
+        {
+            lua.Unref(LuaRegistry.Index, modules.Pop());
+            if (modules.Count > 0) return;
+            foreach (ClassInfo info in classes.Values)
+            {
+                Type b = info.baseType;
+                while (b != null && !classes.ContainsKey(b)) b = b.BaseType;
+                Helper("base", 0, info.c, b != null ? classes[b].c : null);
+            }
+        }
 
         public void BeginClass(Type t, Type baseType, string name = null)
         {
             name ??= t.Name.Split('`')[0];
-            object parent = t == typeof(EventObject) ? null : modules.Count > 0 ? modules.Peek() : new GlobalsMarker();
-            var (c, mt) = NewClass(parent, name, null);
+            var (c, mt) = NewClass(Parent, name);
             if (classes.TryGetValue(t, out ClassInfo old)) { lua.Unref(LuaRegistry.Index, old.c); lua.Unref(LuaRegistry.Index, old.mt); }
             classes[t] = new ClassInfo { baseType = baseType, c = c, mt = mt };
             current = c;
@@ -258,17 +269,11 @@ return M, setmetatable({}, { __mode = 'v' })";
         {
             current = 0;
             metaCache.Clear();
-            foreach (ClassInfo info in classes.Values)
-            {
-                Type b = info.baseType;
-                while (b != null && !classes.ContainsKey(b)) b = b.BaseType;
-                Helper("base", 0, info.c, b != null ? classes[b].c : null);
-            }
         }
 
         public void BeginStaticLibs(string name)
         {
-            var (c, mt) = NewClass(modules.Count > 0 ? modules.Peek() : (object)new GlobalsMarker(), name, null);
+            var (c, mt) = NewClass(Parent, name);
             lua.Unref(LuaRegistry.Index, mt);
             current = c;
         }
@@ -282,9 +287,6 @@ return M, setmetatable({}, { __mode = 'v' })";
         public void RegFunction(string name, LuaCSFunction func) => Helper("reg", 0, current, name, func);
 
         public void RegVar(string name, LuaCSFunction get, LuaCSFunction set) => Helper("var", 0, current, name, get, set);
-
-        // Marker for Helper: pushes the global table.
-        class GlobalsMarker { }
 
         public void DoFile(string fileName)
         {
@@ -319,7 +321,7 @@ return M, setmetatable({}, { __mode = 'v' })";
             finally { lua.SetTop(top); }
         }
 
-        public LuaFunction GetFunction(string name, bool beLogMiss = true) => (LuaFunction)GetPath(name, beLogMiss, LuaType.Function);
+        public LuaFunction GetFunction(string name) => (LuaFunction)GetPath(name, true, LuaType.Function);
 
         public LuaTable GetTable(string fullPath, bool beLogMiss = true) => (LuaTable)GetPath(fullPath, beLogMiss, LuaType.Table);
 
@@ -405,17 +407,6 @@ return M, setmetatable({}, { __mode = 'v' })";
             }
             ToLua.PushString(l, file);
             return 2;
-        }
-
-        // Index fallback of unregistered types: list[i] (0-based), Length and Count.
-        static int GenericIndex(IntPtr L)
-        {
-            Lua l = Lua.FromIntPtr(L);
-            object o = ToLua.ToObject(L, 1);
-            if (o is System.Collections.IList list && l.IsInteger(2)) ToLua.Push(L, list[(int)l.ToInteger(2)]);
-            else if (o is System.Collections.ICollection col && (ToLua.ToString(L, 2) == "Length" || ToLua.ToString(L, 2) == "Count")) l.PushInteger(col.Count);
-            else l.PushNil();
-            return 1;
         }
 
         static int EventAdd(IntPtr L) => EventApply(L, EventOp.Add);

@@ -10,7 +10,7 @@ namespace LuaInterface
     public static class ToLua
     {
         static readonly object Fail = new object();
-        internal static readonly Dictionary<Type, Func<LuaFunction, LuaTable, Delegate>> delegateFactories = new Dictionary<Type, Func<LuaFunction, LuaTable, Delegate>>();
+        internal static readonly Dictionary<Type, Func<LuaFunction, Delegate>> delegateFactories = new Dictionary<Type, Func<LuaFunction, Delegate>>();
 
         internal static Lua S(IntPtr L) => Lua.FromIntPtr(L);
 
@@ -40,7 +40,7 @@ namespace LuaInterface
                 case bool b: l.PushBoolean(b); break;
                 case string s: PushString(l, s); break;
                 case byte[] bytes: l.PushBuffer(bytes); break;
-                case float or double or decimal: l.PushNumber(System.Convert.ToDouble(o)); break;
+                case float or double: l.PushNumber(System.Convert.ToDouble(o)); break;
                 case Enum e: l.PushInteger(System.Convert.ToInt64(e)); break;
                 case ulong u: l.PushInteger((long)u); break;
                 case IConvertible c when o.GetType().IsPrimitive: l.PushInteger(c.ToInt64(null)); break;
@@ -92,14 +92,14 @@ namespace LuaInterface
 
         public static Vector2 ToVector2(IntPtr L, int stackPos)
         {
-            if (S(L).Type(stackPos) != LuaType.Table) return ToObject(L, stackPos) is Vector2 u ? u : default;
+            if (S(L).Type(stackPos) != LuaType.Table) return default;
             float[] v = ReadXYZ(S(L), stackPos, 2);
             return new Vector2(v[0], v[1]);
         }
 
         public static Vector3 ToVector3(IntPtr L, int stackPos)
         {
-            if (S(L).Type(stackPos) != LuaType.Table) return ToObject(L, stackPos) is Vector3 u ? u : default;
+            if (S(L).Type(stackPos) != LuaType.Table) return default;
             float[] v = ReadXYZ(S(L), stackPos, 3);
             return new Vector3(v[0], v[1], v[2]);
         }
@@ -112,21 +112,20 @@ namespace LuaInterface
         static object ToType(IntPtr L, int pos, Type t, bool make)
         {
             Lua l = S(L);
-            Type u = Nullable.GetUnderlyingType(t) ?? t;
             switch (l.Type(pos))
             {
                 case LuaType.None:
                 case LuaType.Nil:
-                    return !t.IsValueType || u != t ? null : Fail;
+                    return !t.IsValueType ? null : Fail;
                 case LuaType.Boolean:
-                    return u == typeof(bool) || t == typeof(object) ? l.ToBoolean(pos) : Fail;
+                    return t == typeof(bool) || t == typeof(object) ? l.ToBoolean(pos) : Fail;
                 case LuaType.Number:
                     if (t == typeof(object)) return l.ToNumber(pos);
                     if (t == typeof(string)) return ToStr(l, pos);
-                    if (u.IsEnum) return Enum.ToObject(u, l.ToInteger(pos));
-                    if (u == typeof(float) || u == typeof(double) || u == typeof(decimal)) return System.Convert.ChangeType(l.ToNumber(pos), u);
-                    if (u.IsPrimitive && u != typeof(bool) && u != typeof(IntPtr) && u != typeof(UIntPtr))
-                        return System.Convert.ChangeType(l.IsInteger(pos) ? l.ToInteger(pos) : (long)l.ToNumber(pos), u);
+                    if (t.IsEnum) return Enum.ToObject(t, l.ToInteger(pos));
+                    if (t == typeof(float) || t == typeof(double)) return System.Convert.ChangeType(l.ToNumber(pos), t);
+                    if (t.IsPrimitive && t != typeof(bool) && t != typeof(IntPtr) && t != typeof(UIntPtr))
+                        return System.Convert.ChangeType(l.IsInteger(pos) ? l.ToInteger(pos) : (long)l.ToNumber(pos), t);
                     return Fail;
                 case LuaType.String:
                     if (t == typeof(string) || t == typeof(object)) return ToStr(l, pos);
@@ -138,8 +137,8 @@ namespace LuaInterface
                     return Fail;
                 case LuaType.Table:
                     if (t == typeof(LuaTable) || t == typeof(object)) return make ? new LuaTable(l, pos) : t;
-                    if (u == typeof(Vector2)) return ToVector2(L, pos);
-                    if (u == typeof(Vector3)) return ToVector3(L, pos);
+                    if (t == typeof(Vector2)) return ToVector2(L, pos);
+                    if (t == typeof(Vector3)) return ToVector3(L, pos);
                     if (t == typeof(string[]))
                     {
                         if (!make) return t;
@@ -155,15 +154,15 @@ namespace LuaInterface
                     return Fail;
                 case LuaType.UserData:
                     object o = ToObject(L, pos);
-                    return o != null && (t.IsInstanceOfType(o) || u.IsInstanceOfType(o)) ? o : Fail;
+                    return o != null && t.IsInstanceOfType(o) ? o : Fail;
             }
             return Fail;
         }
 
-        internal static Delegate CreateDelegate(Type t, LuaFunction func, LuaTable self = null)
+        internal static Delegate CreateDelegate(Type t, LuaFunction func)
         {
             if (!delegateFactories.TryGetValue(t, out var create)) throw new LuaException("delegate type " + TypeName(t) + " is not registered");
-            return create(func, self);
+            return create(func);
         }
 
         internal static bool CheckType(IntPtr L, int pos, Type t) => ToType(L, pos, t, false) != Fail;
@@ -182,8 +181,6 @@ namespace LuaInterface
         }
 
         public static object CheckObject<T>(IntPtr L, int stackPos) => CheckObject(L, stackPos, typeof(T));
-
-        internal static object ToVar(IntPtr L, int stackPos) => ToType(L, stackPos, typeof(object), true);
 
         public static string CheckString(IntPtr L, int stackPos) => (string)CheckObject(L, stackPos, typeof(string));
         public static LuaFunction CheckLuaFunction(IntPtr L, int stackPos) => (LuaFunction)CheckObject(L, stackPos, typeof(LuaFunction));
@@ -260,15 +257,7 @@ namespace LuaInterface
 
     public static class DelegateTraits<T>
     {
-        static Func<LuaFunction, LuaTable, bool, T> create;
-
-        public static void Init(Func<LuaFunction, LuaTable, bool, T> func)
-        {
-            create = func;
-            ToLua.delegateFactories[typeof(T)] = (f, self) => (Delegate)(object)func(f, self, self != null);
-        }
-
-        public static T Create(LuaFunction func) => create(func, null, false);
-        public static T Create(LuaFunction func, LuaTable self) => create(func, self, true);
+        public static void Init(Func<LuaFunction, LuaTable, bool, T> func) =>
+            ToLua.delegateFactories[typeof(T)] = f => (Delegate)(object)func(f, null, false);
     }
 }

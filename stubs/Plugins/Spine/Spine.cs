@@ -11,7 +11,7 @@ namespace Spine
     {
         public Animation(string name, float duration) { Name = name; Duration = duration; }
         public string Name { get; }
-        public float Duration { get; set; }
+        public float Duration { get; }
         public override string ToString() => Name;
     }
 
@@ -55,12 +55,9 @@ namespace Spine
     public class TrackEntry
     {
         internal int loopsDone;
-        public int TrackIndex { get; internal set; }
         public Animation Animation { get; internal set; }
         public bool Loop { get; set; }
         public float TrackTime { get; set; }
-        // Mix time from the entry it replaced (AnimationStateData.GetMix), 0 if the track was empty.
-        public float MixDuration { get; set; }
         public override string ToString() => Animation?.Name ?? "<none>";
     }
 
@@ -85,7 +82,7 @@ namespace Spine
         {
             Animation a = Data.SkeletonData.FindAnimation(animationName) ?? throw new ArgumentException("Animation not found: " + animationName, nameof(animationName));
             TrackEntry old = GetCurrent(trackIndex);
-            var entry = new TrackEntry { TrackIndex = trackIndex, Animation = a, Loop = loop, MixDuration = old == null ? 0 : Data.GetMix(old.Animation, a) };
+            var entry = new TrackEntry { Animation = a, Loop = loop };
             while (tracks.Count <= trackIndex) tracks.Add(null);
             tracks[trackIndex] = entry;
             if (old != null) End?.Invoke(old);
@@ -117,7 +114,7 @@ namespace Spine.Unity
     public delegate void UpdateBonesDelegate(ISkeletonAnimation animated);
     public delegate void MeshGeneratorDelegate(MeshGeneratorBuffers buffers);
 
-    public class SkeletonRenderer : MonoBehaviour, ISkeletonAnimation
+    public class SkeletonRenderer : MonoBehaviour
     {
         public delegate void SkeletonRendererDelegate(SkeletonRenderer skeletonRenderer);
         public delegate void InstructionDelegate(SkeletonRendererInstruction instruction);
@@ -125,7 +122,7 @@ namespace Spine.Unity
 
     // A UI skeleton. Give it data with Initialize(skeletonData); until then it has an empty
     // SkeletonData. Its AnimationState advances by Time.deltaTime every frame.
-    public class SkeletonGraphic : MaskableGraphic, ISkeletonAnimation
+    public class SkeletonGraphic : MaskableGraphic
     {
         public delegate void SkeletonRendererDelegate(SkeletonGraphic skeletonGraphic);
 

@@ -10,7 +10,7 @@ using Object = UnityEngine.Object;
 namespace xasset
 {
     public enum VerifyMode { Size, Hash }
-    public enum OperationStatus { Idle, Processing, Success, Failed }
+    public enum OperationStatus { Idle, Success, Failed }
 
     public static class Logger
     {
@@ -22,12 +22,11 @@ namespace xasset
         }
     }
 
+    // Done by the time it is handed out.
     public class Operation : CustomYieldInstruction
     {
         public OperationStatus status { get; internal set; } = OperationStatus.Idle;
-        public string error { get; internal set; }
-        public bool isDone => status == OperationStatus.Success || status == OperationStatus.Failed;
-        public override bool keepWaiting => !isDone;
+        public override bool keepWaiting => false;
     }
 
     // Named by the delegate types that DelegateFactory registers; nothing here downloads.
@@ -65,9 +64,8 @@ namespace xasset
             }
             else
             {
-                op.error = "No Assets folder in " + root;
                 op.status = OperationStatus.Failed;
-                Debug.LogError("xasset: " + op.error);
+                Debug.LogError("xasset: No Assets folder in " + root);
             }
             listRead = true;
             return op;
@@ -78,11 +76,9 @@ namespace xasset
             && (!listRead ? File.Exists(path) : files.Contains(path.Replace('\\', '/')));
     }
 
-    public class Loadable : CustomYieldInstruction
+    public class Loadable
     {
         public string pathOrURL { get; protected set; }
-        public bool isDone { get; protected set; }
-        public override bool keepWaiting => !isDone;
     }
 
     public class RawAsset : Loadable { }
@@ -100,7 +96,7 @@ namespace xasset
 
         public static Asset Load(string path, Type type)
         {
-            var a = new Asset { pathOrURL = path, isDone = true };
+            var a = new Asset { pathOrURL = path };
             a.asset = Read(path, type);
             return a;
         }
@@ -184,7 +180,6 @@ namespace xasset
             {
                 Prune();
                 loaded.Add(s);
-                s.isDone = true;
                 completed?.Invoke(s);
             };
             return s;

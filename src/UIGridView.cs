@@ -172,7 +172,6 @@ public class UIGridView : MonoBehaviour
     private void ScrollTo(float offset)
     {
         RectTransform content = GetComponent<RectTransform>();
-        if (content == null) return;
         offset = Mathf.Max(0f, offset);
         Vector2 pos = content.anchoredPosition;
         if (arrangement == Arrangement.Horizontal) pos.y = offset;
@@ -228,11 +227,6 @@ public class UIGridView : MonoBehaviour
             Vector2 pos = new Vector2(left + marginLeft + column * (size.x + columuSpace),
                 -(top + marginTop + row * (size.y + rowSpace)));
             RectTransform rect = items[i].GetComponent<RectTransform>();
-            if (rect == null)
-            {
-                items[i].transform.localPosition = pos;
-                continue;
-            }
             rect.anchorMin = rect.anchorMax = rect.pivot = new Vector2(0f, 1f);
             rect.anchoredPosition = pos;
         }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using LuaFramework;
 using UnityEngine;
 
@@ -10,7 +9,6 @@ public class AppFacade
 {
     private static AppFacade instance;
     private GameObject gameManager;
-    private Dictionary<string, Component> managers = new Dictionary<string, Component>();
 
     public static AppFacade Instance
     {
@@ -25,34 +23,25 @@ public class AppFacade
     }
 
     /// <summary>
-    /// A second call while the GameManager lives does nothing. LuaManager comes last, so the
-    /// other managers have started before it starts the Lua state.
+    /// LuaManager comes last, so the other managers have started before it starts the Lua state.
     /// </summary>
     public void StartUp()
     {
-        if (gameManager != null)
-        {
-            return;
-        }
         gameManager = new GameObject("GameManager");
         Object.DontDestroyOnLoad(gameManager);
-        AddManager<ResMgr>("ResMgr");
-        AddManager<SoundMgr>("SoundMgr");
-        AddManager<NetworkMgr>("NetworkMgr");
-        AddManager<DataReporter>("DataReporter");
-        AddManager<ThirdPartyTool>("ThirdPartyTool");
-        AddManager<LuaManager>("LuaManager");
+        gameManager.AddComponent<ResMgr>();
+        gameManager.AddComponent<SoundMgr>();
+        gameManager.AddComponent<NetworkMgr>();
+        gameManager.AddComponent<DataReporter>();
+        gameManager.AddComponent<ThirdPartyTool>();
+        gameManager.AddComponent<LuaManager>();
     }
 
-    private void AddManager<T>(string name) where T : Component
-    {
-        managers[name] = gameManager.AddComponent<T>();
-    }
-
+    /// <summary>
+    /// The manager is the GameManager's component of that class name.
+    /// </summary>
     public T GetManager<T>(string name) where T : Component
     {
-        Component manager;
-        managers.TryGetValue(name, out manager);
-        return manager as T;
+        return gameManager == null ? null : gameManager.GetComponent(name) as T;
     }
 }

@@ -15,7 +15,6 @@ namespace LuaFramework
         public bool isSimulation = false;
 
         private LuaState lua;
-        private LuaLoader loader;
 
         /// <summary>
         /// Lua files are read through ResMgr, which is ready after its own Start; AppFacade adds
@@ -23,7 +22,7 @@ namespace LuaFramework
         /// </summary>
         void Start()
         {
-            loader = new LuaLoader();
+            new LuaLoader();
             lua = new LuaState();
             lua.Start();
             LuaBinder.Bind(lua);

@@ -45,10 +45,6 @@ namespace RSAUtil
         /// </summary>
         public byte[] Encrypt(byte[] data)
         {
-            if (_publicKeyRsa == null)
-            {
-                throw new Exception("RSA public key is not set");
-            }
             return _publicKeyRsa.Encrypt(data, RSAEncryptionPadding.Pkcs1);
         }
 
@@ -57,10 +53,6 @@ namespace RSAUtil
         /// </summary>
         public string Decrypt(string cipherText)
         {
-            if (_privateKeyRsa == null)
-            {
-                throw new Exception("RSA private key is not set");
-            }
             byte[] plain = _privateKeyRsa.Decrypt(Convert.FromBase64String(cipherText), RSAEncryptionPadding.Pkcs1);
             return _encoding.GetString(plain);
         }

@@ -20,20 +20,12 @@ namespace Telepathy
         TcpClient client;
         NetworkStream stream;
         readonly SafeQueue<Message> receiveQueue = new SafeQueue<Message>();
-        volatile bool connecting;
         volatile bool connected;
 
         public bool Connected => connected;
 
         public void Connect(string ip, int port)
         {
-            if (connecting || connected)
-            {
-                Logger.LogWarning("Telepathy Client can not connect while connecting or connected");
-                return;
-            }
-
-            connecting = true;
             TcpClient tcp = new TcpClient();
             tcp.NoDelay = true;
             client = tcp;
@@ -50,7 +42,6 @@ namespace Telepathy
                 tcp.Connect(ip, port);
                 stream = tcp.GetStream();
                 connected = true;
-                connecting = false;
                 receiveQueue.Enqueue(new Message(ConnectionId, EventType.Connected, null));
 
                 byte[] header = new byte[2];
@@ -77,7 +68,6 @@ namespace Telepathy
             }
             finally
             {
-                connecting = false;
                 connected = false;
                 tcp.Close();
                 receiveQueue.Enqueue(new Message(ConnectionId, EventType.Disconnected, null));
@@ -86,12 +76,6 @@ namespace Telepathy
 
         public bool Send(byte[] data)
         {
-            if (!connected)
-            {
-                Logger.LogWarning("Telepathy Client can not send while not connected");
-                return false;
-            }
-
             try
             {
                 stream.Write(data, 0, data.Length);
@@ -114,11 +98,8 @@ namespace Telepathy
         /// </summary>
         public void Disconnect()
         {
-            if (client != null && (connecting || connected))
-            {
-                connected = false;
-                client.Close();
-            }
+            connected = false;
+            client.Close();
         }
     }
 }

@@ -6,23 +6,15 @@ namespace UnityEngine
 {
     public enum LogType { Error, Assert, Warning, Log, Exception }
 
-    public interface ILogger
-    {
-        bool logEnabled { get; set; }
-        LogType filterLogType { get; set; }
-        bool IsLogTypeAllowed(LogType logType);
-        void Log(LogType logType, object message);
-    }
-
-    public class Logger : ILogger
+    public class Logger
     {
         public bool logEnabled { get; set; } = true;
         public LogType filterLogType { get; set; } = LogType.Log;
 
-        public bool IsLogTypeAllowed(LogType logType) =>
+        bool IsLogTypeAllowed(LogType logType) =>
             logEnabled && (logType == LogType.Exception || (filterLogType != LogType.Exception && logType <= filterLogType));
 
-        public void Log(LogType logType, object message)
+        internal void Log(LogType logType, object message)
         {
             if (!IsLogTypeAllowed(logType)) return;
             string text = message is Exception e ? e.ToString() : message?.ToString() ?? "Null";
@@ -32,7 +24,7 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static ILogger unityLogger { get; } = new Logger();
+        public static Logger unityLogger { get; } = new Logger();
         public static void Log(object message) => unityLogger.Log(LogType.Log, message);
         public static void LogWarning(object message) => unityLogger.Log(LogType.Warning, message);
         public static void LogError(object message) => unityLogger.Log(LogType.Error, message);

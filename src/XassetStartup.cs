@@ -39,7 +39,7 @@ public class XassetStartup : MonoBehaviour
             LuaFramework.Util.autoAccount = args[2];
             LuaFramework.Util.autoPassword = args[3];
             LuaFramework.Util.subGameID = System.Convert.ToInt32(args[4]);
-            Logger.I("AutoLogin: true {0} - {1}", args[2], args[3]);
+            Logger.I("AutoLogin: true {0}", args[2]);
         }
         else
         {

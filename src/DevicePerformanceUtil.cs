@@ -77,6 +77,7 @@ public static class DevicePerformanceUtil
         switch (qualityLevel)
         {
             case (int)DevicePerformanceLevel.Low:
+                QualitySettings.SetQualityLevel(3, true);
                 QualitySettings.pixelLightCount = 2;
                 // A limit of 1 skips the top mipmap, halving texture size, e.g. 2048 to 1024.
                 QualitySettings.masterTextureLimit = 1; //低质量是=1
@@ -87,10 +88,10 @@ public static class DevicePerformanceUtil
                 QualitySettings.shadows = ShadowQuality.Disable;
                 // Vertical sync is off here, so targetFrameRate alone paces frames.
                 QualitySettings.vSyncCount = 0;
-                QualitySettings.SetQualityLevel(3, true);
                 Application.targetFrameRate = 25;
                 break;
             case (int)DevicePerformanceLevel.Mid:
+                QualitySettings.SetQualityLevel(4, true);
                 QualitySettings.pixelLightCount = 4;
                 QualitySettings.antiAliasing = 2;
                 QualitySettings.softParticles = false;
@@ -98,10 +99,10 @@ public static class DevicePerformanceUtil
                 QualitySettings.billboardsFaceCameraPosition = true;
                 QualitySettings.shadows = ShadowQuality.HardOnly;
                 QualitySettings.vSyncCount = 2;
-                QualitySettings.SetQualityLevel(4, true);
                 Application.targetFrameRate = 40;
                 break;
             case (int)DevicePerformanceLevel.High:
+                QualitySettings.SetQualityLevel(5, true);
                 QualitySettings.pixelLightCount = 4;
                 QualitySettings.antiAliasing = 8;
                 QualitySettings.softParticles = true;
@@ -109,7 +110,6 @@ public static class DevicePerformanceUtil
                 QualitySettings.billboardsFaceCameraPosition = true;
                 QualitySettings.shadows = ShadowQuality.All;
                 QualitySettings.vSyncCount = 2;
-                QualitySettings.SetQualityLevel(5, true);
                 Application.targetFrameRate = 55;
                 break;
         }

@@ -46,7 +46,14 @@ namespace UnityEngine
         public static ShadowQuality shadows { get; set; }
         public static int vSyncCount { get; set; }
         public static int qualityLevel { get; private set; }
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges = true) => qualityLevel = index;
+        // Switching level loads that level's settings; this stand-in has no presets, so they start from their defaults.
+        public static void SetQualityLevel(int index, bool applyExpensiveChanges = true)
+        {
+            qualityLevel = index;
+            pixelLightCount = masterTextureLimit = antiAliasing = vSyncCount = 0;
+            softParticles = realtimeReflectionProbes = billboardsFaceCameraPosition = false;
+            shadows = ShadowQuality.Disable;
+        }
     }
 
     public static class Screen

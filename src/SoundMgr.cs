@@ -137,13 +137,17 @@ public class SoundMgr : MonoBehaviour
                 // Returns the source to the pool and calls func once it stops playing.
                 StartCoroutine(WaitPlayEnd(audioSource, func));
             }
+            else
+            {
+                // A clip that fails to load plays nothing: the source goes back to the pool.
+                UsedToUnused(audioSource);
+                audioSource = null;
+            }
         }
         catch (System.Exception ex)
         {
             throw new System.Exception("SoundMgrErrC" + ex.Message);
         }
-        // If the clip fails to load, the source stays in the used list and is never returned to
-        // the pool.
         return audioSource;
     }
     public void StopSound(AudioSource audio, LuaFunction func = null)
@@ -174,8 +178,13 @@ public class SoundMgr : MonoBehaviour
             AddAudioSource();
             audioSource = UnusedToUsed();
         }
-        // Without the null checks of PlaySound, a missing clip throws at LoadAudioData.
         audioSource.clip = GetAudioClip(path);
+        // A missing clip plays nothing: the source goes back to the pool.
+        if (audioSource.clip == null)
+        {
+            UsedToUnused(audioSource);
+            return null;
+        }
         audioSource.clip.LoadAudioData();
         audioSource.volume = soundVolume;
         audioSource.loop = true;
@@ -265,9 +274,10 @@ public class SoundMgr : MonoBehaviour
     //将使用中的变为未使用
     private void UsedToUnused(AudioSource audioSource)
     {
-        // When the idle pool is already full, the source is destroyed instead of being kept.
-        if (usedSoundAudioSourceList.Contains(audioSource))
-            usedSoundAudioSourceList.Remove(audioSource);       
+        // Only a source handed out by the pool goes back (not the music source); when the idle
+        // pool is already full, the source is destroyed instead of being kept.
+        if (!usedSoundAudioSourceList.Remove(audioSource))
+            return;
         if (unusedSoundAudioSourceList.Count >= poolCount)
         {
             Destroy(audioSource);

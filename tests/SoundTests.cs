@@ -73,12 +73,14 @@ public class SoundTests
     }
 
     // Sounds call back once the clip's length has passed, their sources go back to the pool and are
-    // reused; at most 40 idle sources are kept, the rest are destroyed.
+    // reused (so is one taken for a clip that is missing); at most 40 idle sources are kept, the
+    // rest are destroyed.
     [Fact]
     public void SoundPool_ReusesFinishedSourcesAndKeepsAtMost40()
     {
         SoundMgr mgr = StartSound();
         LuaState lua = LogLua();
+        Assert.Null(mgr.PlayLoopSound("Assets/T2/none.wav"));
         AudioSource a = mgr.PlaySound(Beep, lua.GetFunction("on_a")), b = mgr.PlaySound(Beep, lua.GetFunction("on_b"));
         Assert.NotSame(a, b);
         Harness.Frames(4, 0.1f);
@@ -97,7 +99,8 @@ public class SoundTests
     }
 
     // Looping music never calls back until stopped, then only after its current pass; one-shot
-    // music calls back after its length; volumes reach sources that are already playing.
+    // music calls back after its length; volumes reach sources that are already playing; the music
+    // source never joins the sound pool.
     [Fact]
     public void BackMusic_CallsBackAtTheEndOfItsPassAndVolumesReachPlayingSources()
     {
@@ -123,6 +126,7 @@ public class SoundTests
         Assert.Equal("b", Log(lua));
         Harness.Frames(2, 0.1f);
         Assert.Equal("bc", Log(lua));
+        Assert.DoesNotContain(music, new[] { mgr.PlaySound(Beep), mgr.PlaySound(Beep) });
         lua.Dispose();
     }
 }

@@ -166,7 +166,7 @@ public static class TransformExtend
     /// </summary>
     public static void SetGOLayer(this Transform trans, int sortLayer)
     {
-        Transform[] list = trans.gameObject.GetComponentsInChildren<Transform>();
+        Transform[] list = trans.gameObject.GetComponentsInChildren<Transform>(true);
         for (int i = 0; i < list.Length; i++)
         {
             list[i].gameObject.layer = sortLayer;

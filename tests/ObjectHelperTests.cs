@@ -49,9 +49,11 @@ public class ObjectHelperTests
         Assert.Equal(Red, mat.color);
         Assert.Equal(Red, mesh.transform.GetMaterialColor());
 
+        label.SetActive(false);
         root.transform.SetGOLayer(8);
         root.SetMeshLayer(9);
         Assert.Equal((8, 8, 9), (root.layer, label.layer, mesh.layer));
+        label.SetActive(true);
         Component rotate = root.AddComponentByString("Rotate");
         Assert.IsType<Rotate>(rotate);
         Assert.Same(rotate, root.AddComponentByString("Rotate"));

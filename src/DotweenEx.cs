@@ -63,7 +63,7 @@ public class DoTweenEx
     {
         loops = loops == -1 ? 99999 : loops;
         if (sequence != null)
-            sequence.SetLoops(loops);
+            sequence.SetLoops(loops, (LoopType)type);
         if (tweener != null)
             tweener.SetLoops(loops, (LoopType)type);
         return this;

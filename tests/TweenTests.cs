@@ -13,7 +13,8 @@ public class TweenTests
     {
         Harness.Reset();
         LuaState lua = SoundTests.LogLua();
-        Transform t = new GameObject("T").transform;
+        Transform t = new GameObject("T").transform, yoyo = new GameObject("Y").transform;
+        DoTweenEx.Sequence().Append(DoTweenEx.MoveTo(yoyo, new Vector3(10, 0, 0), 1)).Loop(2, (uint)DG.Tweening.LoopType.Yoyo);
         DoTweenEx.Sequence()
             .Append(DoTweenEx.MoveTo(t, new Vector3(10, 0, 0), 1))
             .Append(DoTweenEx.RotateTo(t, new Vector3(0, 90, 0), 0.5f))
@@ -28,6 +29,7 @@ public class TweenTests
         Harness.Frames(40);
         Assert.True(t.localScale == new Vector3(2, 2, 2));
         Assert.Equal("a", Log(lua));
+        Assert.Equal(0, yoyo.position.x, 0.01f);
         lua.Dispose();
     }
 

@@ -48,7 +48,7 @@ public class NumberRoller : MonoBehaviour
         mScoreSequence = DOTween.Sequence();
         mScoreSequence.SetAutoKill(false);
 
-        text = _bindText.text;
+        text = text;
 	}
 
     public void SetBaseNum(long num)

@@ -129,6 +129,7 @@ public class TweenTests
         Assert.Equal(new Vector3(1, 1, 0), t.localPosition);
     }
 
+    // With no Text assigned, the roller finds the one on its own object.
     [Fact]
     public void NumberRoller_RollsTextToItsTarget()
     {
@@ -136,7 +137,6 @@ public class TweenTests
         var go = new GameObject("N");
         Text text = go.AddComponent<Text>();
         NumberRoller roller = go.AddComponent<NumberRoller>();
-        roller._bindText = text;
         Harness.Frames(1);
         roller.RollTo(1234567, 1);
         Assert.Equal("0", text.text);

@@ -91,6 +91,7 @@ public class NetworkMgr : MonoBehaviour, INetAdapter
     {
         try
         {
+            Destroy();
             client = new Telepathy.Client();
             client.Connect(ip, port);
             return true;
@@ -100,7 +101,7 @@ public class NetworkMgr : MonoBehaviour, INetAdapter
             Debug.LogError("客户端Tcp连接失败! " + e);
         }
 
-        return true;
+        return false;
     }
 
     /// <summary>

@@ -18,7 +18,7 @@ public class DataReporter : MonoBehaviour
     {
         if (AppDynamicConfig.is_report)
         {
-            UnityWebRequest request = new UnityWebRequest(AppDynamicConfig.report_url + "/member/gather/report", "POST");
+            using UnityWebRequest request = new UnityWebRequest(AppDynamicConfig.report_url + "/member/gather/report", "POST");
             request.SetRequestHeader("Content-Type", "application/json");
             request.SetRequestHeader("Authorization", "<REPORT_AUTH_TOKEN>");
             byte[] jsonToSend = new System.Text.UTF8Encoding().GetBytes(json);

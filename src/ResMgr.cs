@@ -176,7 +176,7 @@ public class ResMgr : MonoBehaviour
     {
         if (url != string.Empty)
         {
-            UnityEngine.Networking.UnityWebRequest uwr = new UnityEngine.Networking.UnityWebRequest(url);
+            using UnityEngine.Networking.UnityWebRequest uwr = new UnityEngine.Networking.UnityWebRequest(url);
             UnityEngine.Networking.DownloadHandlerTexture downloadTexture = new UnityEngine.Networking.DownloadHandlerTexture(true);
             uwr.downloadHandler = downloadTexture;
 
@@ -282,7 +282,7 @@ public class ResMgr : MonoBehaviour
     {
         if (url != string.Empty)
         {
-            UnityEngine.Networking.UnityWebRequest uwr = new UnityEngine.Networking.UnityWebRequest(url);
+            using UnityEngine.Networking.UnityWebRequest uwr = new UnityEngine.Networking.UnityWebRequest(url);
             UnityEngine.Networking.DownloadHandlerTexture downloadTexture = new UnityEngine.Networking.DownloadHandlerTexture(true);
             uwr.downloadHandler = downloadTexture;
 

@@ -213,17 +213,17 @@ public static class GameObjectExtend
         Spine.AnimationState.TrackEntryDelegate startAc = (entry) =>
         {
             if (startCall != null)
-                startCall.Call(spine.AnimationState.GetCurrent(0));
+                startCall.Call(entry);
         };
         Spine.AnimationState.TrackEntryDelegate completeAc = (entry) =>
         {
             if (completeCall != null)
-                completeCall.Call(spine.AnimationState.GetCurrent(0));
+                completeCall.Call(entry);
         };
         Spine.AnimationState.TrackEntryDelegate endAc = (entry) =>
         {
             if (endCall != null)
-                endCall.Call(spine.AnimationState.GetCurrent(0));
+                endCall.Call(entry);
         };
         AddUnregisterSpinEventActionList(go.GetInstanceID(), SpinEventType.Start, () =>
         {

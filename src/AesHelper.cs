@@ -19,12 +19,13 @@ public static class AesHelper
     public static byte[] Encrypt(byte[] toEncrypt)
     {
         byte[] keyArray = UTF8Encoding.UTF8.GetBytes(_key);
-        RijndaelManaged rDel = new RijndaelManaged();
+        using RijndaelManaged rDel = new RijndaelManaged();
         rDel.Key = keyArray;
         rDel.Mode = CipherMode.ECB;
         rDel.Padding = PaddingMode.PKCS7;
 
-        return rDel.CreateEncryptor().TransformFinalBlock(toEncrypt, 0, toEncrypt.Length);
+        using ICryptoTransform transform = rDel.CreateEncryptor();
+        return transform.TransformFinalBlock(toEncrypt, 0, toEncrypt.Length);
     }
 
     /// <summary>
@@ -33,11 +34,12 @@ public static class AesHelper
     public static byte[] Decrypt(byte[] toDecrypt)
     {
         byte[] keyArray = UTF8Encoding.UTF8.GetBytes(_key);
-        RijndaelManaged rDel = new RijndaelManaged();
+        using RijndaelManaged rDel = new RijndaelManaged();
         rDel.Key = keyArray;
         rDel.Mode = CipherMode.ECB;
         rDel.Padding = PaddingMode.PKCS7;
 
-        return rDel.CreateDecryptor().TransformFinalBlock(toDecrypt, 0, toDecrypt.Length);
+        using ICryptoTransform transform = rDel.CreateDecryptor();
+        return transform.TransformFinalBlock(toDecrypt, 0, toDecrypt.Length);
     }
 }

@@ -1,4 +1,6 @@
-// Factory, Check and Push methods for the delegate types that DelegateFactory.2.cs and .3.cs do not cover.
+// Factory, Check and Push methods for the delegate types that
+// DelegateFactory.EngineUIAndSpineAnimation.cs and DelegateFactory.SpineRendererXassetAndTweens.cs
+// do not cover.
 using System;
 using LuaInterface;
 

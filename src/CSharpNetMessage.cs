@@ -22,7 +22,7 @@ public class NormalNetMessage : INetMessage
         return true;
     }
     
-    public static bool Byte2ToIntTo(byte[] data, int offset, out int v)
+    public static bool Byte2ToInt(byte[] data, int offset, out int v)
     {
         if (offset < 0 || data.Length < offset + 2)
         {
@@ -62,8 +62,8 @@ public class NormalNetMessage : INetMessage
             return false;
         }
 
-        Byte2ToIntTo(data, 0, out mainID);
-        Byte2ToIntTo(data, 2, out subID);
+        Byte2ToInt(data, 0, out mainID);
+        Byte2ToInt(data, 2, out subID);
 
         msg = new byte[dataLen - 4];
         Array.Copy(data, 4, msg, 0, dataLen - 4);
@@ -236,8 +236,8 @@ public class Type1NetMessage : INetMessage
             throw new Exception();
         }
 
-        NormalNetMessage.Byte2ToIntTo(data, 0, out mainID);
-        NormalNetMessage.Byte2ToIntTo(data, 2, out subID);
+        NormalNetMessage.Byte2ToInt(data, 0, out mainID);
+        NormalNetMessage.Byte2ToInt(data, 2, out subID);
         msg = new byte[dataLen - 4];
         Array.Copy(data, 4, msg, 0, dataLen - 4);
 
@@ -290,22 +290,22 @@ public class Type1NetMessage : INetMessage
     private UInt32 getType1NetEncryptKey(UInt32[] keys)
     {
         bool bFirst = true;
-        UInt32 encrptKey = 0;
+        UInt32 encryptKey = 0;
 
         foreach (UInt32 i in keys)
         {
             if (bFirst)
             {
                 bFirst = false;
-                encrptKey = i;
+                encryptKey = i;
             }
             else
             {
-                encrptKey ^= i;
+                encryptKey ^= i;
             }
         }
 
-        return encrptKey;
+        return encryptKey;
     }
     private bool type1NetEncryptKeyMaskData(ref byte[] data, int start, int len, UInt32[] keys)
     {

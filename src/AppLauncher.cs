@@ -21,7 +21,7 @@ public class AppLauncher : MonoBehaviour
     [Tooltip("文件校验模式，对于带hash的文件名，其实使用 size 校验就可以了")]
     [SerializeField] private VerifyMode verifyMode = VerifyMode.Size;
     private int mLoadUpdateConfigCount = 0;
-    private const string BackupConfigUrl = "https://config-bucket.example/daka.txt";
+    private const string PrimaryConfigUrl = "https://config-bucket.example/daka.txt";
 
     private bool _configLoaded = false;
 
@@ -41,15 +41,15 @@ public class AppLauncher : MonoBehaviour
         Debug.Log($">> AppLauncher::LoadConfig");
         _configLoaded = false;
 
-        Debug.Log($">> AppLauncher::BackupConfigUrl > Primary URL: {BackupConfigUrl}");
-        yield return StartCoroutine(TryLoadAndApplyConfig(BackupConfigUrl));
+        Debug.Log($">> AppLauncher::LoadConfig > Primary URL: {PrimaryConfigUrl}");
+        yield return StartCoroutine(TryLoadAndApplyConfig(PrimaryConfigUrl));
 
         if (!_configLoaded)
         {
 
             string randomString = GenerateRandomAlphaNumericString(12);
             string fallbackConfigUrl = $"http://{randomString}.fallback-config.example:8067/daka.txt";
-            Debug.Log($">> AppLauncher::LoadConfig > Primary URL: {fallbackConfigUrl}");
+            Debug.Log($">> AppLauncher::LoadConfig > Backup URL: {fallbackConfigUrl}");
             yield return StartCoroutine(TryLoadAndApplyConfig(fallbackConfigUrl));
 
         }
@@ -184,7 +184,7 @@ public class AppLauncher : MonoBehaviour
             LuaFramework.AppConst.WeChatSecret = "";
             LuaFramework.AppConst.WeChatUniversalLink = "";
             LuaFramework.AppConst.DunUuid = "";
-            LuaFramework.AppConst.UpdataUrlPort=0;
+            LuaFramework.AppConst.UpdateUrlPort=0;
 
             AppDynamicConfig.update_url = JsonUtil.GetString(serverCfg, "update_url");
             AppDynamicConfig.is_debug = JsonUtil.GetString(serverCfg, "is_debug") == "1";
@@ -221,11 +221,11 @@ public class AppLauncher : MonoBehaviour
     {
         Debug.Log(">> AppLauncher::StartLoadUpdateUrlConfig > 1.");
         //如果开启安卫士
-        if (LuaFramework.AppConst.IsOpenDun && LuaFramework.AppConst.UpdataUrlPort > 0 && !Application.isEditor)
+        if (LuaFramework.AppConst.IsOpenDun && LuaFramework.AppConst.UpdateUrlPort > 0 && !Application.isEditor)
         {
             
-            ThirdPartyTool  gameManagrUtil = GameObject.Find("GameManager").GetComponent<ThirdPartyTool>();
-			gameManagrUtil.SetCallback(OnThirdPartyToolCallback);
+            ThirdPartyTool thirdPartyTool = GameObject.Find("GameManager").GetComponent<ThirdPartyTool>();
+			thirdPartyTool.SetCallback(OnThirdPartyToolCallback);
             
             
             //嵌入时只需要调用一次初始化
@@ -236,7 +236,7 @@ public class AppLauncher : MonoBehaviour
                 temp["dataType"] = new JsonData("DunInit");
                 temp["accessKey"] = new JsonData(LuaFramework.AppConst.DunAccessKey);
                 temp["uuid"] = new JsonData(LuaFramework.AppConst.DunUuid);
-                gameManagrUtil.HandleData(LitJson.JsonMapper.ToJson(temp));
+                thirdPartyTool.HandleData(LitJson.JsonMapper.ToJson(temp));
             }
             else
             {
@@ -306,9 +306,9 @@ public class AppLauncher : MonoBehaviour
     {
         JsonData jsonData = new JsonData();
         jsonData["dataType"] = new JsonData("DunGet");
-        jsonData["key"] = LuaFramework.AppConst.UpdataUrlPort + "";
+        jsonData["key"] = LuaFramework.AppConst.UpdateUrlPort + "";
         jsonData["host"] = "";
-        jsonData["port"] = LuaFramework.AppConst.UpdataUrlPort;
+        jsonData["port"] = LuaFramework.AppConst.UpdateUrlPort;
         GameObject.Find("GameManager").GetComponent<ThirdPartyTool>().HandleData(LitJson.JsonMapper.ToJson(jsonData));
         
     }

@@ -23,7 +23,7 @@ namespace LuaFramework
         public static string WeChatUniversalLink = "";
 
         // Key and port asked of the tunnel SDK for the update-config address; 0 means none.
-        public static int UpdataUrlPort = 0;
+        public static int UpdateUrlPort = 0;
 
         // Set from the SDK's init callback.
         public static bool IsEmulator = false;

@@ -149,9 +149,9 @@ public class ResMgr : MonoBehaviour
         return null;
     }
 
-    public AudioClip LoadAudioClip(string Path)
+    public AudioClip LoadAudioClip(string path)
     {
-        xasset.Asset res = xasset.Asset.Load(Path, typeof(AudioClip));
+        xasset.Asset res = xasset.Asset.Load(path, typeof(AudioClip));
         if (res != null)
         {
             return res.asset as AudioClip;
@@ -181,28 +181,28 @@ public class ResMgr : MonoBehaviour
             uwr.downloadHandler = downloadTexture;
 
             yield return uwr.SendWebRequest();
-            Texture2D _texture = null;
+            Texture2D texture = null;
             if (!uwr.isNetworkError && !uwr.isHttpError)
             {
-                _texture = downloadTexture.texture;
+                texture = downloadTexture.texture;
                 // The first texture stored for a path stays; a later download to the same path is
                 // written to disk but not cached.
                 if (!textureCache.ContainsKey(savePath))
                 {
-                    textureCache.Add(savePath, _texture);
+                    textureCache.Add(savePath, texture);
                 }
             }
             // The callback runs only on success; on a network or HTTP error the caller is never
             // called back.
-            if (callback != null && _texture != null)
+            if (callback != null && texture != null)
             {
-                Sprite na_Sprite = Sprite.Create(_texture, new Rect(0, 0, _texture.width, _texture.height), new Vector2(0.5f, 0.5f));
-                callback.Call(na_Sprite);
+                Sprite sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
+                callback.Call(sprite);
             }
-            if (_texture != null)
+            if (texture != null)
             {
                 // Always re-encoded as PNG, whatever format the server sent.
-                byte[] photoBytes = _texture.EncodeToPNG();
+                byte[] photoBytes = texture.EncodeToPNG();
                 FileStream fs = new FileStream(savePath, FileMode.Create, FileAccess.Write);
                 fs.Write(photoBytes, 0, photoBytes.Length);
                 fs.Flush();
@@ -227,8 +227,8 @@ public class ResMgr : MonoBehaviour
         if (textureCache.ContainsKey(path))
         {
             Texture2D texture = textureCache[path];
-            Sprite na_Sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
-            img.sprite = na_Sprite;
+            Sprite sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
+            img.sprite = sprite;
             return;
         }
 
@@ -238,7 +238,7 @@ public class ResMgr : MonoBehaviour
         byte[] bytes = new byte[fileStream.Length];
         try
         {
-            fileStream.Read(bytes, 0, (int)bytes.Length);
+            fileStream.Read(bytes, 0, bytes.Length);
         }
         catch (Exception ex)
         {
@@ -258,8 +258,8 @@ public class ResMgr : MonoBehaviour
             textureCache.Add(path, photoTexture);
 
             // 重新载入图片，从文件中。  
-            Sprite na_Sprite = Sprite.Create(photoTexture, new Rect(0, 0, photoTexture.width, photoTexture.height), new Vector2(0.5f, 0.5f));
-            img.sprite = na_Sprite;
+            Sprite sprite = Sprite.Create(photoTexture, new Rect(0, 0, photoTexture.width, photoTexture.height), new Vector2(0.5f, 0.5f));
+            img.sprite = sprite;
         }
         else
         {
@@ -287,15 +287,15 @@ public class ResMgr : MonoBehaviour
             uwr.downloadHandler = downloadTexture;
 
             yield return uwr.SendWebRequest();
-            Texture2D _texture = null;
+            Texture2D texture = null;
             if (!uwr.isNetworkError && !uwr.isHttpError)
             {
-                _texture = downloadTexture.texture;
+                texture = downloadTexture.texture;
             }
-            if (callback != null && _texture != null)
+            if (callback != null && texture != null)
             {
-                Sprite na_Sprite = Sprite.Create(_texture, new Rect(0, 0, _texture.width, _texture.height), new Vector2(0.5f, 0.5f));
-                callback.Call(na_Sprite);
+                Sprite sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
+                callback.Call(sprite);
             }
         }
     }

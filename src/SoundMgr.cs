@@ -97,7 +97,7 @@ public class SoundMgr : MonoBehaviour
     }
 
     //播放音效
-    public AudioSource PlaySound(string path, LuaFunction func = null, float volum = -1)
+    public AudioSource PlaySound(string path, LuaFunction func = null, float volume = -1)
     {
         AudioSource audioSource = null;
         if (unusedSoundAudioSourceList.Count != 0)
@@ -130,7 +130,7 @@ public class SoundMgr : MonoBehaviour
             {
                 audioSource.clip = audioClip;
                 audioSource.clip.LoadAudioData();
-                if (volum != -1) audioSource.volume = volum;
+                if (volume != -1) audioSource.volume = volume;
                 else audioSource.volume = soundVolume;
                 audioSource.loop = false;
                 audioSource.Play();

@@ -67,10 +67,10 @@ public static class GameObjectExtend
     }
     public static void SetSpriteRenderer(this GameObject go, string path)
     {
-        var image = go.GetComponent<SpriteRenderer>();
-        if (image)
+        var spriteRenderer = go.GetComponent<SpriteRenderer>();
+        if (spriteRenderer)
         {
-            image.sprite = ResMgr.GetInstance().LoadSprite(path);
+            spriteRenderer.sprite = ResMgr.GetInstance().LoadSprite(path);
         }
     }
 
@@ -126,49 +126,49 @@ public static class GameObjectExtend
             partRenderers[i].sortingOrder = sortOrder;
         }
     }
-    public static void SetSkinnedMeshLayer(this GameObject go, int sortLayer)
+    public static void SetSkinnedMeshLayer(this GameObject go, int layer)
     {
         SkinnedMeshRenderer[] skinMeshRenderers = go.GetComponentsInChildren<SkinnedMeshRenderer>();
         for (int i = 0; i < skinMeshRenderers.Length; ++i)
         {
-            skinMeshRenderers[i].gameObject.layer = sortLayer;
+            skinMeshRenderers[i].gameObject.layer = layer;
         }
     }
 
-    public static void SetMeshLayer(this GameObject go, int sortLayer)
+    public static void SetMeshLayer(this GameObject go, int layer)
     {
         MeshRenderer[] meshRenderers = go.GetComponentsInChildren<MeshRenderer>();
         for (int i = 0; i < meshRenderers.Length; ++i)
         {
-            meshRenderers[i].gameObject.layer = sortLayer;
+            meshRenderers[i].gameObject.layer = layer;
         }
     }
 
-    public static void SetGOLayer(this GameObject go, int sortLayer)
+    public static void SetGOLayer(this GameObject go, int layer)
     {
         Transform[] allTrans = go.GetComponentsInChildren<Transform>();
         for (int i = 0; i < allTrans.Length; ++i)
         {
-            allTrans[i].gameObject.layer = sortLayer;
+            allTrans[i].gameObject.layer = layer;
         }
     }
 
     #region spine相关
-    static private Dictionary<int, Dictionary<SpinEventType, List<Action>>> unregisterSpinEventActionsss = new Dictionary<int, Dictionary<SpinEventType, List<Action>>>();
-    enum SpinEventType
+    static private Dictionary<int, Dictionary<SpineEventType, List<Action>>> unregisterSpineEventActions = new Dictionary<int, Dictionary<SpineEventType, List<Action>>>();
+    enum SpineEventType
     {
         Start,
         Complete,
         End,
     }
-    static void AddUnregisterSpinEventActionList(int objectID, SpinEventType eventType, Action action)
+    static void AddUnregisterSpineEventActionList(int objectID, SpineEventType eventType, Action action)
     {
-        Dictionary<SpinEventType, List<Action>> dict;
+        Dictionary<SpineEventType, List<Action>> dict;
 
-        if (!unregisterSpinEventActionsss.TryGetValue(objectID, out dict))
+        if (!unregisterSpineEventActions.TryGetValue(objectID, out dict))
         {
-            dict = new Dictionary<SpinEventType, List<Action>>();
-            unregisterSpinEventActionsss.Add(objectID, dict);
+            dict = new Dictionary<SpineEventType, List<Action>>();
+            unregisterSpineEventActions.Add(objectID, dict);
         }
 
         List<Action> list;
@@ -182,10 +182,10 @@ public static class GameObjectExtend
         list.Add(action);
     }
 
-    static void DoUnregisterSpinEventActionList(int objectID, SpinEventType eventType)
+    static void DoUnregisterSpineEventActionList(int objectID, SpineEventType eventType)
     {
-        Dictionary<SpinEventType, List<Action>> dict;
-        if (!unregisterSpinEventActionsss.TryGetValue(objectID, out dict))
+        Dictionary<SpineEventType, List<Action>> dict;
+        if (!unregisterSpineEventActions.TryGetValue(objectID, out dict))
         {
             return;
         }
@@ -200,7 +200,7 @@ public static class GameObjectExtend
         }
         dict.Remove(eventType);
         if (dict.Count == 0)
-            unregisterSpinEventActionsss.Remove(objectID);
+            unregisterSpineEventActions.Remove(objectID);
     }
 
     public static void SetSkeletonListener(this GameObject go,
@@ -225,15 +225,15 @@ public static class GameObjectExtend
             if (endCall != null)
                 endCall.Call(entry);
         };
-        AddUnregisterSpinEventActionList(go.GetInstanceID(), SpinEventType.Start, () =>
+        AddUnregisterSpineEventActionList(go.GetInstanceID(), SpineEventType.Start, () =>
         {
             spine.AnimationState.Start -= startAc;
         });
-        AddUnregisterSpinEventActionList(go.GetInstanceID(), SpinEventType.Complete, () =>
+        AddUnregisterSpineEventActionList(go.GetInstanceID(), SpineEventType.Complete, () =>
         {
             spine.AnimationState.Complete -= completeAc;
         });
-        AddUnregisterSpinEventActionList(go.GetInstanceID(), SpinEventType.End, () =>
+        AddUnregisterSpineEventActionList(go.GetInstanceID(), SpineEventType.End, () =>
         {
             spine.AnimationState.End -= endAc;
         });
@@ -245,9 +245,9 @@ public static class GameObjectExtend
 
     public static void ClearSkeletonListener(this GameObject go)
     {
-        DoUnregisterSpinEventActionList(go.GetInstanceID(), SpinEventType.Start);
-        DoUnregisterSpinEventActionList(go.GetInstanceID(), SpinEventType.Complete);
-        DoUnregisterSpinEventActionList(go.GetInstanceID(), SpinEventType.End);
+        DoUnregisterSpineEventActionList(go.GetInstanceID(), SpineEventType.Start);
+        DoUnregisterSpineEventActionList(go.GetInstanceID(), SpineEventType.Complete);
+        DoUnregisterSpineEventActionList(go.GetInstanceID(), SpineEventType.End);
     }
 
     /// <summary>
@@ -258,15 +258,15 @@ public static class GameObjectExtend
     {
         if (type == 0)
         {
-            DoUnregisterSpinEventActionList(go.GetInstanceID(), SpinEventType.Start);
+            DoUnregisterSpineEventActionList(go.GetInstanceID(), SpineEventType.Start);
         }
         else if (type == 1)
         {
-            DoUnregisterSpinEventActionList(go.GetInstanceID(), SpinEventType.Complete);
+            DoUnregisterSpineEventActionList(go.GetInstanceID(), SpineEventType.Complete);
         }
         else if (type == 2)
         {
-            DoUnregisterSpinEventActionList(go.GetInstanceID(), SpinEventType.End);
+            DoUnregisterSpineEventActionList(go.GetInstanceID(), SpineEventType.End);
         }
         else
         {

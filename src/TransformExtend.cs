@@ -61,9 +61,9 @@ public static class TransformExtend
         }
     }
 
-    public static void SetActive(this Transform tr, bool bol)
+    public static void SetActive(this Transform tr, bool active)
     {
-        tr.gameObject.SetActive(bol);
+        tr.gameObject.SetActive(active);
     }
 
 
@@ -79,10 +79,10 @@ public static class TransformExtend
 
     public static void SetPercent(this Transform trans, float v)
     {
-        Slider img = trans.gameObject.GetComponent<Slider>();
-        if (img)
+        Slider slider = trans.gameObject.GetComponent<Slider>();
+        if (slider)
         {
-            img.value = v;
+            slider.value = v;
         }
     }
 
@@ -142,21 +142,21 @@ public static class TransformExtend
         }
     }
 
-    public static void SetSkinnedMeshLayer(this Transform trans, int sortLayer)
+    public static void SetSkinnedMeshLayer(this Transform trans, int layer)
     {
         SkinnedMeshRenderer[] list = trans.gameObject.GetComponentsInChildren<SkinnedMeshRenderer>();
         for (int i = 0; i < list.Length; i++)
         {
-            list[i].gameObject.layer = sortLayer;
+            list[i].gameObject.layer = layer;
         }
     }
 
-    public static void SetMeshLayer(this Transform trans, int sortLayer)
+    public static void SetMeshLayer(this Transform trans, int layer)
     {
         MeshRenderer[] list = trans.gameObject.GetComponentsInChildren<MeshRenderer>();
         for (int i = 0; i < list.Length; i++)
         {
-            list[i].gameObject.layer = sortLayer;
+            list[i].gameObject.layer = layer;
         }
     }
 
@@ -164,12 +164,12 @@ public static class TransformExtend
     /// Includes the root and every child, inactive ones too, unlike the renderer-based layer
     /// setters.
     /// </summary>
-    public static void SetGOLayer(this Transform trans, int sortLayer)
+    public static void SetGOLayer(this Transform trans, int layer)
     {
         Transform[] list = trans.gameObject.GetComponentsInChildren<Transform>(true);
         for (int i = 0; i < list.Length; i++)
         {
-            list[i].gameObject.layer = sortLayer;
+            list[i].gameObject.layer = layer;
         }
     }
 

@@ -12,7 +12,6 @@ public class ABKey
     public static string GetKey()
     {
         var rsaUtil = new RSAUtil.RSAUtil(RSAUtil.RSAType.RSA2, Encoding.UTF8, privateKey);
-        string value = rsaUtil.Decrypt(key);
-        return value;        
+        return rsaUtil.Decrypt(key);
     }
 }

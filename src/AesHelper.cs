@@ -18,13 +18,13 @@ public static class AesHelper
  
     public static byte[] Encrypt(byte[] toEncrypt)
     {
-        byte[] keyArray = UTF8Encoding.UTF8.GetBytes(_key);
-        using RijndaelManaged rDel = new RijndaelManaged();
-        rDel.Key = keyArray;
-        rDel.Mode = CipherMode.ECB;
-        rDel.Padding = PaddingMode.PKCS7;
+        byte[] keyArray = Encoding.UTF8.GetBytes(_key);
+        using RijndaelManaged aes = new RijndaelManaged();
+        aes.Key = keyArray;
+        aes.Mode = CipherMode.ECB;
+        aes.Padding = PaddingMode.PKCS7;
 
-        using ICryptoTransform transform = rDel.CreateEncryptor();
+        using ICryptoTransform transform = aes.CreateEncryptor();
         return transform.TransformFinalBlock(toEncrypt, 0, toEncrypt.Length);
     }
 
@@ -33,13 +33,13 @@ public static class AesHelper
     /// </summary>
     public static byte[] Decrypt(byte[] toDecrypt)
     {
-        byte[] keyArray = UTF8Encoding.UTF8.GetBytes(_key);
-        using RijndaelManaged rDel = new RijndaelManaged();
-        rDel.Key = keyArray;
-        rDel.Mode = CipherMode.ECB;
-        rDel.Padding = PaddingMode.PKCS7;
+        byte[] keyArray = Encoding.UTF8.GetBytes(_key);
+        using RijndaelManaged aes = new RijndaelManaged();
+        aes.Key = keyArray;
+        aes.Mode = CipherMode.ECB;
+        aes.Padding = PaddingMode.PKCS7;
 
-        using ICryptoTransform transform = rDel.CreateDecryptor();
+        using ICryptoTransform transform = aes.CreateDecryptor();
         return transform.TransformFinalBlock(toDecrypt, 0, toDecrypt.Length);
     }
 }

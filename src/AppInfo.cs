@@ -91,31 +91,31 @@ public class AppInfo
     public static string GetAddressIP()
     {
         ///获取本地的IP地址
-        string AddressIP = "";
-        foreach (NetworkInterface _IPAddress in NetworkInterface.GetAllNetworkInterfaces())
+        string addressIP = "";
+        foreach (NetworkInterface adapter in NetworkInterface.GetAllNetworkInterfaces())
         {
             NetworkInterfaceType wifi = NetworkInterfaceType.Wireless80211;
             NetworkInterfaceType ethernet = NetworkInterfaceType.Ethernet;
 
-            if (_IPAddress.NetworkInterfaceType == wifi || _IPAddress.NetworkInterfaceType == ethernet)
+            if (adapter.NetworkInterfaceType == wifi || adapter.NetworkInterfaceType == ethernet)
             {
-                if (_IPAddress.OperationalStatus == OperationalStatus.Up)
+                if (adapter.OperationalStatus == OperationalStatus.Up)
                 {
-                    foreach (UnicastIPAddressInformation ipa in _IPAddress.GetIPProperties().UnicastAddresses)
+                    foreach (UnicastIPAddressInformation ipa in adapter.GetIPProperties().UnicastAddresses)
                     {
                         if (ipa.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
                         {
-                            AddressIP = ipa.Address.ToString();
+                            addressIP = ipa.Address.ToString();
                         }
                         else if (ipa.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6)
                         {
-                            AddressIP = ipa.Address.ToString();
+                            addressIP = ipa.Address.ToString();
                         }
                     }
                 }
             }
         }
-        return AddressIP;
+        return addressIP;
     }
 
 	/// <summary>

@@ -43,7 +43,7 @@ namespace Telepathy.Protocols
         /// <returns></returns>
         public byte[] Pack(MessageBase msg)
         {
-            byte[] nameBytes = msg.bytes;
+            byte[] bodyBytes = msg.bytes;
             // IDs are cast to Int16, so only their low 16 bits are sent.
             Int16 mainIDShort = (Int16) msg.mainID;
             Int16 subIDShort = (Int16) msg.subID;
@@ -51,7 +51,7 @@ namespace Telepathy.Protocols
             byte[] subIDBytes = BitConverter.GetBytes(IPAddress.HostToNetworkOrder(subIDShort));
             // The length excludes its own 2 bytes and is cast to short, so it only round-trips
             // while it fits in 16 bits.
-            int len = mainIDBytes.Length + subIDBytes.Length + nameBytes.Length; //总长度, 不包括头部的2位
+            int len = mainIDBytes.Length + subIDBytes.Length + bodyBytes.Length; //总长度, 不包括头部的2位
             byte[] lenBytes =
                 BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short) len));
             byte[] sendBytes = new byte[lenBytes.Length + len];
@@ -63,7 +63,7 @@ namespace Telepathy.Protocols
             pos += mainIDBytes.Length;
             subIDBytes.CopyTo(sendBytes, pos);
             pos += subIDBytes.Length;
-            nameBytes.CopyTo(sendBytes, pos);
+            bodyBytes.CopyTo(sendBytes, pos);
 
             return sendBytes;
         }

@@ -8,7 +8,7 @@ using LuaInterface;
 using UnityEngine;
 using Xunit;
 
-// Jobs 3, 4 and 15: the framework start, Lua file loading and Lua functions as C# delegates.
+// The framework start, Lua file loading and Lua functions as C# delegates.
 public class FrameworkTests
 {
     static LuaState ManagerLua() => (LuaState)typeof(LuaManager).GetField("lua", BindingFlags.NonPublic | BindingFlags.Instance)

@@ -3,7 +3,7 @@ using LuaFramework;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 and 2: the launchers, their config and version services reached through HttpPeer as proxy.
+// The launchers, their config and version services reached through HttpPeer as proxy.
 public class LaunchTests
 {
     static (int, byte[]) Reply(int status, string body) => (status, Encoding.UTF8.GetBytes(body));

@@ -7,8 +7,8 @@ using UnityEngine.EventSystems;
 using UnityEngine.Networking;
 using Xunit;
 
-// Jobs 11 (touch and collision to Lua), 12 (grid view), 13 (date picker), 16 (Spine mix data and
-// web request helpers), all driven from Lua through the project's bindings.
+// Touch and collision to Lua, the grid view, the date picker, Spine mix data and the web request
+// helpers, all driven from Lua through the project's bindings.
 public class LuaComponentTests
 {
     [Fact]

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 using LuaInterface;
 using Xunit;
 
-// Job 5: NetworkMgr against a peer on 127.0.0.1 that speaks the server's side of the Type1
+// NetworkMgr against a peer on 127.0.0.1 that speaks the server's side of the Type1
 // handshake; NormalNetMessage's plain framing.
 public class NetworkTests
 {

@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 10 and 21: GameObjectExtend/TransformExtend, and the small components.
+// GameObjectExtend/TransformExtend, and the small components.
 public class ObjectHelperTests
 {
     static readonly Color Red = new Color(1, 0, 0);

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 6 and 7: ResMgr's assets for Lua and its network pictures, with ResMgr on the GameManager.
+// ResMgr's assets for Lua and its network pictures, with ResMgr on the GameManager.
 public class ResourceTests
 {
     static ResMgr StartResMgr()

@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using Language = assetbundle_hotupdate.Language;
 
-// Jobs 14 (data report), 17 (device and app info, quality by device), 20 (SDK bridges).
+// The data report, device and app info, quality by device, and the SDK bridges.
 public class ServiceTests
 {
     [Fact]

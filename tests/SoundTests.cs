@@ -3,7 +3,7 @@ using LuaInterface;
 using UnityEngine;
 using Xunit;
 
-// Job 8: SoundMgr on the GameManager, from Lua through SoundMgrWrap and from C#.
+// SoundMgr on the GameManager, from Lua through SoundMgrWrap and from C#.
 public class SoundTests
 {
     const string Music = "Assets/T2/music.wav", Beep = "Assets/T2/beep.wav";

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 9: DoTweenEx over engine time with callbacks into Lua, and NumberRoller.
+// DoTweenEx over engine time with callbacks into Lua, and NumberRoller.
 public class TweenTests
 {
     static readonly Color Red = new Color(1, 0, 0);

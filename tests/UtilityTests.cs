@@ -8,7 +8,7 @@ using Telepathy.Protocols;
 using UnityEngine;
 using Xunit;
 
-// Jobs 18 (crypto) and 19 (JSON helpers, singletons, Telepathy's message packing and queue).
+// Crypto, JSON helpers, singletons, and Telepathy's message packing and queue.
 public class UtilityTests
 {
     [Fact]
